@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using TIger_Configurator;
 using Microsoft.Office.Interop.Excel;
 using System.Windows.Forms.DataVisualization.Charting;
 

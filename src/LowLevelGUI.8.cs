@@ -6,60 +6,6 @@ namespace DorviTec
 {
     public partial class LowLevelGUI : Panel
     {
-        private const int uart_config3_b4_ = 27;
-        private const int uart_config3_b3_ = 28;
-        private const int uart_config3_b2_ = 29;
-
-        private const int uart_parity_TX_bit9 = 40;
-        private const int uart_parity_TX_EvenOdd = 41;
-        private const int uart_waitForTX_emptyQueue = 42;
-        private const int uart_waitTimeMax_ms = 43;
-
-        private const int uart_parity_RX_bit9 = 44;
-        private const int uart_parity_RX_EvenOdd = 45;
-        private const int uart_testParity = 46;
-        private const int uart_Strip_RX_Bit9 = 47;
-
-        private const int uart_autoAddTXparity = 48;
-        private const int uart_TX_PhysicalDataIsMSBFirst = 49;
-
-        private const int uart_haltProgramOnParityError = 50;
-
-
-
-        Communication tiger;
-        bool USB_RxTx_OK=false;
-
-        private System.ComponentModel.IContainer components;
-
-        private CheckBox checkBoxEnableKillGPIOsWithDVM;
-        private RadioButton radioButton_UART_CLOSE_MODULE_WHEN_DONE;
-        private Label label_uart_error_BitOverflow;
-        private Label label_uart_error_frameError_wrongBaud;
-        private Label label_UART_ERROR_RX_MoreThan32Words;
-        private Label label_UART_ERROR_TX_MoreThan32Words;
-        private TextBox textBox_UART_TX;
-        private TextBox textBox_UART_NUMBER_OF_WORDS_STILL_IN_TX_QUEUE;
-        private TextBox textBox_UART_RX;
-        private TextBox textBox_UART_NUMBER_OF_WORDS_IN_RX_QUEUE;
-        private ComboBox comboBox_UART_TEST_UseSetupNumber;
-        private Label label_UART_TEST_SETUP_NAME;
-        private TextBox textBox_UART_AUTOCALCULATE_BAUD_RATE;
-        private RadioButton radioButton_UART_NORMAL_CONTROL;
-        private TextBox textBox_UART_DelayBetweenTX_frames;
-        private TextBox textBox_UART_DelayBeforeFirstRXTX;
-        private CheckBox checkBox_UART_CONFIG_3_0_NA;
-        private CheckBox checkBox_UART_CONFIG_3_1_NA;
-        private CheckBox checkBox_UART_CONFIG_3_2_NA;
-        private CheckBox checkBox_UART_CONFIG_3_3_NA;
-        private CheckBox checkBox_UART_CONFIG_3_4_NA;
-        private CheckBox checkBox_UART_CONFIG_3_5_NA;
-        private CheckBox checkBox_UART_CONFIG_3_6_ENABLE_INTERUPT_TX_TX1IE;
-        private CheckBox checkBox_UART_CONFIG_3_7_ENABLE_INTERUPT_RX_RC1IE;
-        private TextBox textBox_UART_CONFIG_3;
-        private CheckBox checkBox_UART_CONFIG_1_6__9BITTX_TX9;
-        private CheckBox checkBox_UART_CONFIG_0_6_9BITRX;
-        private ComboBox comboBox_UART_SETTINGS_UseSetupNumber;
 
         private void update_UART_SettingsFromGUI_Config_3(string whatChanged)
         {
@@ -596,9 +542,6 @@ ref bool error_TX_overflow, ref bool error_RX_overflow, ref bool error_bit_overf
 
         //--------------------Dispose-------------------
 
-        private TextBox textBox_firmware_direct_index;
-        private TextBox textBox_firmware_direct_RX;
-        private TextBox textBox_firmware_direct_TX;
 
         protected override void Dispose(bool disposing)
         {
@@ -612,21 +555,6 @@ ref bool error_TX_overflow, ref bool error_RX_overflow, ref bool error_bit_overf
             base.Dispose(disposing);
         }
 
-        private System.ComponentModel.BackgroundWorker backgroundWorker_lowLevelGUI;
-        private Label label_UART_BAUDRATE_TestTab_display;
-        private Label label_UART_TestTab_buadRateInTime;
-        private CheckBox checkBox_UART_TX_CalcAndAddParityBit;
-        private CheckBox checkBox_UART_RX_STRIP_BIT9;
-        private CheckBox checkBox_UART_RX_TEST_PARITY_BIT;
-        private CheckBox checkBox_UART_TX_IS_BIT9pARITY;
-        private CheckBox checkBox_UART_RX_IS_BIT9pARITY;
-        private CheckBox checkBox_UART_TX_ParityIsEven;
-        private CheckBox checkBox_UART_RX_ParityIsEven;
-        private TextBox textBox_UART_TX_MaximumWaitTimeForEmptyTXBuffer_ms;
-        private CheckBox checkBox_UART_waitForTXQueueToEmpty;
-        private CheckBox checkBox_UART_HaltProgramWithMessageBoxOnParityError;
-        private CheckBox checkBox_UART_RX_PHYSICAL_DATA_IS_MSB_FIRST;
-        private CheckBox checkBox_UART_TX_PHYSICAL_DATA_IS_MSB_FIRST;
 
         public void backgroundWorker_lowLevelGUI_A()
         {

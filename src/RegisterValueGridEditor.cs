@@ -1,0 +1,6 @@
+namespace DorviTec
+{
+    public class RegisterValueGridEditor
+    {
+    }
+}

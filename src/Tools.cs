@@ -1,0 +1,6 @@
+namespace DorviTec
+{
+    public static class Tools
+    {
+    }
+}
