@@ -80,8 +80,8 @@ namespace DorviTec
             const int chipVcc = (int)TigerIoArray.gettingtigerStatus__offset__chipVCC;
 
 
-            // Supply A accepts NOCHANGE, LOW, 5V or 3V. The first checked button wins.
-            if (radioButtonIO_A_NoChange.Checked)       StorageData.TIGER_Power_Down_States[io_a,1] = "NOCHANGE";
+            // Supply A accepts N/A (no change), LOW, 5V or 3V. The first checked button wins.
+            if (radioButtonIO_A_NoChange.Checked)       StorageData.TIGER_Power_Down_States[io_a,1] = "N/A";
             else if (radioButtonIO_A_LOW.Checked)       StorageData.TIGER_Power_Down_States[io_a,1] = "LOW";
             else if (radioButtonIO_A_5V.Checked)        StorageData.TIGER_Power_Down_States[io_a,1] = "5V";
             else if (radioButtonIO_A_3V.Checked)        StorageData.TIGER_Power_Down_States[io_a,1] = "3V";
@@ -94,7 +94,7 @@ namespace DorviTec
 
 
             // Supply B follows the same rules and default as supply A.
-            if (radioButtonIO_B_NoChange.Checked)       StorageData.TIGER_Power_Down_States[io_b,1] = "NOCHANGE";
+            if (radioButtonIO_B_NoChange.Checked)       StorageData.TIGER_Power_Down_States[io_b,1] = "N/A";
             else if (radioButtonIO_B_LOW.Checked)       StorageData.TIGER_Power_Down_States[io_b,1] = "LOW";
             else if (radioButtonIO_B_5V.Checked)        StorageData.TIGER_Power_Down_States[io_b,1] = "5V";
             else if (radioButtonIO_B_3V.Checked)        StorageData.TIGER_Power_Down_States[io_b,1] = "3V";
@@ -402,7 +402,7 @@ namespace DorviTec
 
 
         /// <summary>
-        /// Picks the colour for a driven-high pin from the main 3.3 V reading. For example, 2.5 to
+        /// Picks the colour for a driven-high pin from the V-IOx (jumper) reading. For example, 2.5 to
         /// 3.8 gives yellow (3.30 → yellow), above 3.8 up to 6 gives red (5.02 → red), and anything
         /// else or unparsable text gives dark grey (0.00 → grey, 7.1 → grey).
         /// </summary>
@@ -572,7 +572,7 @@ namespace DorviTec
             CurrentTigerIOStates = tiger.getTigerStatus__GPIOs_AND_ADCs(4);
 
             // Supply A is coloured from the stored keyword. "3V" gives yellow, "5V" gives red, and
-            // anything else, including "LOW" or "NOCHANGE", is reported and shown as grey "ERROR".
+            // anything else, including "LOW" or "N/A", is reported and shown as grey "ERROR".
             if (StorageData.CurrentTigerIOStates[(int)IoToPicArrayOffset.io_a, 1] == "3V")        // check Chip VCC is 3.3 volts
             {
                 controlTextBoxColor(textBoxIOA, System.Drawing.Color.Yellow);

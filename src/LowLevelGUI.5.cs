@@ -81,9 +81,9 @@ namespace DorviTec
                     StorageData.SPI_CommunicationOptions[1, setupNumberToUpdate_index] = "0";
                 }
             }
-            else if (radioButtonSPI_CLK_speed_775khz.Checked) { StorageData.SPI_CommunicationOptions[1, setupNumberToUpdate_index] = "775kHz"; }
-            else if (radioButtonSPI_CLK_speed_3Mhz.Checked) { StorageData.SPI_CommunicationOptions[1, setupNumberToUpdate_index] = "3MHz"; }
-            else if (radioButtonSPI_CLK_speed_11Mhz.Checked) { StorageData.SPI_CommunicationOptions[1, setupNumberToUpdate_index] = "11MHz"; }
+            else if (radioButtonSPI_CLK_speed_775khz.Checked) { StorageData.SPI_CommunicationOptions[1, setupNumberToUpdate_index] = "775KHZ"; }
+            else if (radioButtonSPI_CLK_speed_3Mhz.Checked) { StorageData.SPI_CommunicationOptions[1, setupNumberToUpdate_index] = "3MHZ"; }
+            else if (radioButtonSPI_CLK_speed_11Mhz.Checked) { StorageData.SPI_CommunicationOptions[1, setupNumberToUpdate_index] = "11MHZ"; }
 
             if (radioButtonSPI_mode0.Checked) { StorageData.SPI_CommunicationOptions[2, setupNumberToUpdate_index] = "MODE0"; }
             else if (radioButtonSPI_mode1.Checked) { StorageData.SPI_CommunicationOptions[2, setupNumberToUpdate_index] = "MODE1"; }

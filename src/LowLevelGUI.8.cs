@@ -410,8 +410,8 @@ namespace DorviTec
 
             // The queue counts and error flags all come from one status request, so what the panel
             // shows is a single snapshot.
-            tiger.USART_GET_STATUS(out NumberOfWordsInRXQueue, out NumberOfWordsInTXQueue,
-            out error_TXqueueOverflow, out error_RXqueueOverflow, out error_bitOverflow, out error_wrongBaud);
+            tiger.USART_GET_STATUS(ref NumberOfWordsInRXQueue, ref NumberOfWordsInTXQueue,
+            ref error_TXqueueOverflow, ref error_RXqueueOverflow, ref error_bitOverflow, ref error_wrongBaud);
 
             Uart_updateErrorsTestTab(ref NumberOfWordsInRXQueue, ref NumberOfWordsInTXQueue,
             ref error_TXqueueOverflow, ref error_RXqueueOverflow, ref error_bitOverflow, ref error_wrongBaud);
@@ -428,7 +428,7 @@ namespace DorviTec
             bool error_bitOverflow = false;
             bool error_wrondBaud = false;
 
-            tiger.USART_WRITE_TX_b16(dat, settings, out error_TXqueueOverflow, out error_RXqueueOverflow, out error_bitOverflow, out error_wrondBaud);
+            tiger.USART_WRITE_TX_b16(dat, settings, ref error_TXqueueOverflow, ref error_RXqueueOverflow, ref error_bitOverflow, ref error_wrondBaud);
 
             // A write returns no queue counts, so both counters show 0 after TX.
             int NumberOfWordsInRXQueue_ = 0;
@@ -441,13 +441,13 @@ namespace DorviTec
         private void button_UART_RX_Click(object sender, EventArgs e)
         {
             string settings = comboBox_UART_TEST_UseSetupNumber.Text;
-            int NumberOfWordsInRXQueue;
+            int NumberOfWordsInRXQueue = 0;
 
             bool error_TXqueueOverflow = false;
             bool error_RXqueueOverflow = false;
             bool error_bitOverflow = false;
             bool error_wrongBaud = false;
-            string[] dat = tiger.USART_READ_RX_b16(settings, out NumberOfWordsInRXQueue, out error_TXqueueOverflow, out error_RXqueueOverflow, out error_bitOverflow,out error_wrongBaud);
+            string[] dat = tiger.USART_READ_RX_b16(settings, ref NumberOfWordsInRXQueue, ref error_TXqueueOverflow, ref error_RXqueueOverflow, ref error_bitOverflow,ref error_wrongBaud);
 
             // The RX count shown is the number of lines returned, replacing the value reported by
             // the device.
@@ -528,7 +528,7 @@ ref bool error_TX_overflow, ref bool error_RX_overflow, ref bool error_bit_overf
             // Each line of the TX box is read as hex and packed into the command bytes.
             byte[] Command = Tools.StringArayBase16___into__byteArray(stringsCMD);
 
-            string[] stringsReceiveData = tiger.SendCommandsToTiger(Command,out USB_RxTx_OK);
+            string[] stringsReceiveData = tiger.SendCommandsToTiger(Command,ref USB_RxTx_OK);
 
             textBox_firmware_direct_RX.Lines = stringsReceiveData;
 
