@@ -261,8 +261,8 @@ namespace DorviTec
             {
                 checkBoxChipOscEnabled.Checked = true;
                 textBoxChip_Osc.Text = Tools.Double_to_string(CurrentTigerIOStates[17, 1], 10);
-                // Throws if the formatted text is not numeric. The value is also unused, because
-                // it is reset to 0 before the divider update below.
+                // Throws if the formatted text is not numeric. The kHz value feeds the divider
+                // update below.
                 temp_kHz_value = Convert.ToDouble(textBoxChip_Osc.Text);
                 // Rescales the raw value into the most readable unit; element 0 is the number text
                 // and element 1 is "Hz", "kHz" or "MHz".
@@ -283,7 +283,6 @@ namespace DorviTec
              
             
                         // update chip oscillator divider numbers
-            temp_kHz_value=0;
             double temp = 1.0;
             // An empty divider slot means no divider is active; a divide-by of 1.0 is shown.
             if (CurrentTigerIOStates[25, 1] != "")
@@ -297,7 +296,7 @@ namespace DorviTec
             }
             else { checkBoxChipOscDivider.Checked = false; temp = 1.0; } 
             textBoxChipOscDivideByValue.Text = temp.ToString();
-            // Passed a frequency of 0 kHz, not the oscillator value read above.
+            // Passed the oscillator value read above, or 0 kHz while it is off.
             UpdateChipOscDivControls(temp_kHz_value, "kHz", temp);
             
             

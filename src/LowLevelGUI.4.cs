@@ -681,7 +681,7 @@ namespace DorviTec
                 {
                     // When disabled, the DAC is set to the stored power-down mode ("1k", "100k",
                     // "0V" or "HIZ"). mV_d is still 0 on this path.
-                    tiger.set_DAC(mV_d, true, StorageData.TIGER_Power_Down_States[21, 1]);
+                    tiger.set_DAC(mV_d, false, StorageData.TIGER_Power_Down_States[21, 1]);
                     EventListenersEnabled = true;
                 }
                 EventListenersEnabled = true;

@@ -468,9 +468,12 @@ namespace DorviTec
             }
 
             //test scks speeds....
+            // 'OTHER' is stored as the hand-entered number itself, not as a name.
+            string sclk = StorageData.SPI_CommunicationOptions[1, setupNumberToUpdate_index];
+            bool sclkIsOther = (sclk != "775KHZ" && sclk != "3MHZ" && sclk != "11MHZ");
             if (StorageData.SPI_CommunicationOptions[12, setupNumberToUpdate_index] == "USE_HARDWARE_MODULE")//then SCLK can't be 'other'
             {
-                if (StorageData.SPI_CommunicationOptions[1, setupNumberToUpdate_index] == "OTHER")
+                if (sclkIsOther)
                 {
                     ErrorQueue.ErrorHandler("When using HARDWARE MODULE, SCLK frequency must not be 'OTHER'.", true);
                     return false;
@@ -478,7 +481,7 @@ namespace DorviTec
             }
             else//bit-bang IO... sclk must be 'other'
             {
-                if (StorageData.SPI_CommunicationOptions[1, setupNumberToUpdate_index] != "OTHER")
+                if (!sclkIsOther)
                 {
                     ErrorQueue.ErrorHandler("When using BIT-BANG, SCLK frequency must be 'OTHER'.", true);
                     return false;
@@ -487,7 +490,7 @@ namespace DorviTec
 
             // A hand-entered speed must be a whole decimal number from 0 to 255. Surrounding
             // spaces are allowed.
-            if (StorageData.SPI_CommunicationOptions[1, setupNumberToUpdate_index] == "OTHER")//make sure it's 0 - 255
+            if (sclkIsOther)//make sure it's 0 - 255
             {
                 string text = StorageData.SPI_CommunicationOptions[1, setupNumberToUpdate_index];
                 text = text.TrimEnd();
@@ -681,8 +684,6 @@ namespace DorviTec
             }
 
             label_I2C_SETTINGS_SETUP_NAME.Text = StorageData.I2C_CommunicationOptions[0, intSetupNumber];
-            // The setup name from the I2C storage is also written to label_SPI_TEST_SETUP_NAME.
-            label_SPI_TEST_SETUP_NAME.Text = StorageData.I2C_CommunicationOptions[0, intSetupNumber];
             // The speed strings here must match those written at 509–524 exactly, because the
             // switch compares case-sensitively.
             switch (StorageData.I2C_CommunicationOptions[1, intSetupNumber])

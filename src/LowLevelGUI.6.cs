@@ -355,6 +355,14 @@ namespace DorviTec
         }
         private void comboBox_I2C_SETTINGS_UseSetupNumber_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Loads the chosen setup into the form. The flag stops each control change from
+            // writing the half-loaded form back into StorageData.
+            if (EventListenersEnabled)
+            {
+                EventListenersEnabled = false;
+                updateI2C_GUI_FromStorageData(true);
+                EventListenersEnabled = true;
+            }
         }
 
         private void updateUART_GUI_FromStorageData(bool ignoreEventListeners)

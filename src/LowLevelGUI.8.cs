@@ -362,13 +362,17 @@ namespace DorviTec
         }
 
         /// <summary>
-        /// Switching setups refills the GUI from storage. Passing false keeps the GUI from writing
-        /// back into storage while it is being filled.
+        /// Switching setups refills the GUI from storage. Listeners are off while it is being
+        /// filled, so the GUI does not write back into storage.
         /// </summary>
         private void comboBox_UART_SETTINGS_UseSetupNumber_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool updateStorageData = false;
-            updateUART_GUI_FromStorageData(updateStorageData);
+            if (EventListenersEnabled)
+            {
+                EventListenersEnabled = false;
+                updateUART_GUI_FromStorageData(true);
+                EventListenersEnabled = true;
+            }
         }
         private void comboBox_UART_TEST_UseSetupNumber_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -1266,7 +1266,7 @@ namespace DorviTec
                 }
                 else
                 {
-                    freq = givenFreq * 1000.0;
+                    freq = givenFreq / 1000.0;
                     chipOscValue[0] = freq.ToString("0.000");
                     chipOscValue[1] = "MHz";
                 }
@@ -1279,7 +1279,7 @@ namespace DorviTec
             }
             else if (Units_best_kHz_MHz == "MHz")
             {
-                freq = givenFreq * 1000.0;
+                freq = givenFreq / 1000.0;
                 chipOscValue[0] = freq.ToString("0.000");
                 chipOscValue[1] = "MHz";
             }
