@@ -262,6 +262,9 @@ namespace DorviTec
 			}
 		}
 
+		public delegate void DelegateProjectPanel();
+		public delegate void DelegateProjectPanel2();
+
 		public void backgroundWorker1_inProject()
 		{
 			// Invoke blocks this worker thread until the hardware check has finished on the UI
