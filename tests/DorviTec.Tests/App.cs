@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -62,6 +63,39 @@ namespace DorviTec.Tests
         public static void Run(Action step)
         {
             Run<object>(() => { step(); return null; });
+        }
+
+        /// <summary>
+        /// Runs a step that opens modal dialogs (message boxes, the pass-code box) and answers each
+        /// one with the given result; returns the dialogs' titles and messages in the order seen.
+        /// </summary>
+        public static List<string> RunAnswering(Action step, DialogResult answer)
+        {
+            Form1 form = Main;
+            List<string> seen = new List<string>();
+            bool running = true;
+            Thread watcher = new Thread(() =>
+            {
+                while (running)
+                {
+                    Thread.Sleep(200);
+                    form.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        {
+                            if (!f.Modal || f.DialogResult != DialogResult.None) continue;
+                            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                            seen.Add(f.Text + ": " + (text == null ? "" : text.GetValue(f)));
+                            f.DialogResult = answer;
+                        }
+                    }));
+                }
+            });
+            watcher.IsBackground = true;
+            watcher.Start();
+            try { Run(step); }
+            finally { running = false; }
+            return seen;
         }
 
         /// <summary>A field of an object by name, public or not, searched up its base classes.</summary>
