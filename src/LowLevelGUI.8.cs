@@ -29,7 +29,7 @@ namespace DorviTec
 
                 int dat1 = 0;
 
-                ok = Tools.StringBase16_to_Int32(s1, out dat1);
+                ok = Tools.StringBase16_to_Int32(s1, ref dat1);
                 if (ok)
                 {
                     // A parse failure does not stop the method here. Only a parsed value outside
@@ -193,7 +193,7 @@ namespace DorviTec
 
             int dat1 = 0;
 
-            ok = Tools.StringBase16_to_Int32(s1, out dat1);
+            ok = Tools.StringBase16_to_Int32(s1, ref dat1);
             if (ok)
             {
                 ok = Tools.TestForValidINT32(dat1, 0, 255, "");
@@ -217,7 +217,7 @@ namespace DorviTec
 
             int dat1 = 0;
 
-            ok = Tools.StringBase16_to_Int32(s1, out dat1);
+            ok = Tools.StringBase16_to_Int32(s1, ref dat1);
             if (ok)
             {
                 ok = Tools.TestForValidINT32(dat1, 0, 255, "");
@@ -479,7 +479,7 @@ namespace DorviTec
             tiger.USART_ManuallySetBAUD(settings);
 
             string baudRateString = label_UART_BAUDRATE_TestTab_display.Text;
-            double baudRateDouble = Tools.TestForValidDouble(baudRateString, 10, out ok);
+            double baudRateDouble = Tools.TestForValidDouble(baudRateString, 10, ref ok);
 
             // One bit lasts 1/baud seconds. At 9600 baud that is about 0.000104 s, shown as "104.2
             // us". At 150 baud it is about 0.00667 s, shown as "6.7 ms".

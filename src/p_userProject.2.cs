@@ -15,7 +15,7 @@ namespace DorviTec
             // here.
             int selection_Number;
             //used for SPI
-            selection_Number = Tools.TestForValidINT32(SPI_USSC_16, 10, out IsValid);
+            selection_Number = Tools.TestForValidINT32(SPI_USSC_16, 10, ref IsValid);
             // Row 0 holds the setup's own name, so it matches the constant used to pick the
             // column.
             StorageData.SPI_CommunicationOptions[0, selection_Number] = "SPI_USSC_16";
@@ -40,7 +40,7 @@ namespace DorviTec
 
             // The 24, 32 and 48 bit setups differ from each other only in the widths in rows 8 and
             // 10 and the name in row 0.
-            selection_Number = Tools.TestForValidINT32(SPI_USSC_24, 10, out IsValid);
+            selection_Number = Tools.TestForValidINT32(SPI_USSC_24, 10, ref IsValid);
             StorageData.SPI_CommunicationOptions[0, selection_Number] = "SPI_USSC_24";
             StorageData.SPI_CommunicationOptions[1, selection_Number] = "775KHZ";
             StorageData.SPI_CommunicationOptions[2, selection_Number] = "MODE1";
@@ -55,7 +55,7 @@ namespace DorviTec
             StorageData.SPI_CommunicationOptions[5, selection_Number] = "ACTIVE LOW AUTO";
             StorageData.SPI_CommunicationOptions[12, selection_Number] = "USE_HARDWARE_MODULE";
             
-            selection_Number = Tools.TestForValidINT32(SPI_USSC_32, 10, out IsValid);
+            selection_Number = Tools.TestForValidINT32(SPI_USSC_32, 10, ref IsValid);
             StorageData.SPI_CommunicationOptions[0, selection_Number] = "SPI_USSC_32";
             StorageData.SPI_CommunicationOptions[1, selection_Number] = "775KHZ";
             StorageData.SPI_CommunicationOptions[2, selection_Number] = "MODE1";
@@ -70,7 +70,7 @@ namespace DorviTec
             StorageData.SPI_CommunicationOptions[5, selection_Number] = "ACTIVE LOW AUTO";
             StorageData.SPI_CommunicationOptions[12, selection_Number] = "USE_HARDWARE_MODULE";
 
-            selection_Number = Tools.TestForValidINT32(SPI_USSC_48, 10, out IsValid);
+            selection_Number = Tools.TestForValidINT32(SPI_USSC_48, 10, ref IsValid);
             StorageData.SPI_CommunicationOptions[0, selection_Number] = "SPI_USSC_48";
             StorageData.SPI_CommunicationOptions[1, selection_Number] = "775KHZ";
             StorageData.SPI_CommunicationOptions[2, selection_Number] = "MODE1";
@@ -87,7 +87,7 @@ namespace DorviTec
 
             // The socket setups match their soldered counterparts except for row 11, which uses
             // IO_11 instead of IO_CS as chip select.
-            selection_Number = Tools.TestForValidINT32(SPI_USSC_32_SOCKET, 10, out IsValid);
+            selection_Number = Tools.TestForValidINT32(SPI_USSC_32_SOCKET, 10, ref IsValid);
             StorageData.SPI_CommunicationOptions[0, selection_Number] = "SPI_USSC_32_SOCKET";
             StorageData.SPI_CommunicationOptions[1, selection_Number] = "775KHZ";
             StorageData.SPI_CommunicationOptions[2, selection_Number] = "MODE1";
@@ -104,7 +104,7 @@ namespace DorviTec
             StorageData.SPI_CommunicationOptions[5, selection_Number] = "ACTIVE LOW AUTO";
             StorageData.SPI_CommunicationOptions[12, selection_Number] = "USE_HARDWARE_MODULE";
 
-            selection_Number = Tools.TestForValidINT32(SPI_USSC_24_SOCKET, 10, out IsValid);
+            selection_Number = Tools.TestForValidINT32(SPI_USSC_24_SOCKET, 10, ref IsValid);
             StorageData.SPI_CommunicationOptions[0, selection_Number] = "SPI_USSC_24_SOCKET";
             StorageData.SPI_CommunicationOptions[1, selection_Number] = "775KHZ";
             StorageData.SPI_CommunicationOptions[2, selection_Number] = "MODE1";
@@ -122,7 +122,7 @@ namespace DorviTec
 
             
             // used for UART
-            selection_Number = Tools.TestForValidINT32("1", 10, out IsValid);
+            selection_Number = Tools.TestForValidINT32("1", 10, ref IsValid);
             // Rows left as "" are stored as empty strings, not as null.
             StorageData.UART_CommunicationOptions[0, selection_Number] = "";
             StorageData.UART_CommunicationOptions[1, selection_Number] = "8 BIT RX FRAME";
@@ -183,7 +183,7 @@ namespace DorviTec
             StorageData.UART_CommunicationOptions[50, selection_Number] = "NO MESSAGEBOX ON PARITY ERROR";
 
             // used for LIN
-            selection_Number = Tools.TestForValidINT32("1", 10, out IsValid);  // LIN2.1 Setup
+            selection_Number = Tools.TestForValidINT32("1", 10, ref IsValid);  // LIN2.1 Setup
             // LIN rows 03, 10, 36 and 38 use the same row numbers as the matching UART entries, so
             // the values line up by row between the two tables.
             StorageData.LIN_CommunicationOptions[03, selection_Number] = "ENABLE RX";
@@ -203,7 +203,7 @@ namespace DorviTec
             StorageData.LIN_CommunicationOptions[lin_CHECKSUM_type, selection_Number] = "CLASSIC";
 
             // Setup 2 repeats setup 1 row for row except for the checksum type.
-            selection_Number = Tools.TestForValidINT32("2", 10, out IsValid);  // LIN2.0 Setup
+            selection_Number = Tools.TestForValidINT32("2", 10, ref IsValid);  // LIN2.0 Setup
             StorageData.LIN_CommunicationOptions[03, selection_Number] = "ENABLE RX";
             StorageData.LIN_CommunicationOptions[10, selection_Number] = "ENABLE TX";
             StorageData.LIN_CommunicationOptions[36, selection_Number] = "19200";
@@ -217,7 +217,7 @@ namespace DorviTec
             
             
             // used for I2C
-            selection_Number = Tools.TestForValidINT32("1", 10, out IsValid);
+            selection_Number = Tools.TestForValidINT32("1", 10, ref IsValid);
             StorageData.I2C_CommunicationOptions[0 , selection_Number] = "I2C Setup Name";
             StorageData.I2C_CommunicationOptions[1, selection_Number] = "400kHz";
             StorageData.I2C_CommunicationOptions[2, selection_Number] = "";
