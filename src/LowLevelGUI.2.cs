@@ -379,7 +379,7 @@ namespace DorviTec
                 checkBoxDACEnable.Checked = true;
                 textBoxDACVoltage_mV.Text = Tools.Double_to_string(CurrentTigerIOStates[21, 1], 3);
                 // Text is passed to the helper as strings with 3 decimals.
-                textBoxDACVoltage_V.Text = Tools.math_Multiply(textBoxDACVoltage_mV.Text, "1000", 3);
+                textBoxDACVoltage_V.Text = Tools.math_Multiply(textBoxDACVoltage_mV.Text, "0.001", 3);
             }
             
             EventListenersEnabled = true;
