@@ -325,14 +325,14 @@ namespace DorviTec
             }
         }
 
-        /// <summary>Byte 1: 0x00 off, 0x88 high impedance, 0xFF run with octave in byte 2 and the 10-bit code in bytes 3 (low) and 4 (high).</summary>
+        /// <summary>Byte 1: 0x00 off, 0x88 high impedance, 0xFF run with octave in byte 2 and the 10-bit code in bytes 3 (high) and 4 (low).</summary>
         void SetChipOscillator(byte[] command)
         {
             ChipOscMode = command[1];
             if (ChipOscMode == 0xFF)
             {
                 ChipOscOctave = command[2];
-                ChipOscDac = (command[3] | (command[4] << 8)) & 0x3FF;
+                ChipOscDac = ((command[3] << 8) | command[4]) & 0x3FF;
             }
         }
 
