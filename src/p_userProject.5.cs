@@ -268,8 +268,10 @@ namespace DorviTec
 		public void backgroundWorker1_inProject()
 		{
 			// Invoke blocks this worker thread until the hardware check has finished on the UI
-			// thread, so checks never overlap.
-			this.panel_userProject.Invoke(new DelegateProjectPanel(this.ProjectBackgroundThread));
+			// thread, so checks never overlap. Until the panel is on the window there is no
+			// thread to invoke on, and the poll waits for the next pass.
+			if (this.panel_userProject.IsHandleCreated)
+				this.panel_userProject.Invoke(new DelegateProjectPanel(this.ProjectBackgroundThread));
 		}
 
 		public void ProjectBackgroundThread()
@@ -303,7 +305,8 @@ namespace DorviTec
 		{
 			// Marshals the power-down check onto the UI thread because it reads and writes shared
 			// state and touches the hardware from there; each poll waits for the previous one.
-			this.panel_userProject.Invoke(new DelegateProjectPanel2(this.ProjectBackgroundThread2));
+			if (this.panel_userProject.IsHandleCreated)
+				this.panel_userProject.Invoke(new DelegateProjectPanel2(this.ProjectBackgroundThread2));
 		}
 
 		public void ProjectBackgroundThread2()
