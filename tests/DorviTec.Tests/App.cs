@@ -81,6 +81,7 @@ namespace DorviTec.Tests
                     Thread.Sleep(200);
                     form.BeginInvoke((MethodInvoker)(() =>
                     {
+                        if (!running) return;
                         foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                         {
                             if (!f.Modal || f.DialogResult != DialogResult.None) continue;
@@ -94,7 +95,7 @@ namespace DorviTec.Tests
             watcher.IsBackground = true;
             watcher.Start();
             try { Run(step); }
-            finally { running = false; }
+            finally { Run(() => running = false); watcher.Join(); }
             return seen;
         }
 
