@@ -208,6 +208,8 @@ namespace DorviTec
                 this.savedData[i] = (string)this.grid.Rows[i].Cells[2].Value;
                 showChanged(i);
             }
+            // Mono repaints a cell only when its value changes, not its style.
+            this.grid.Invalidate();
         }
 
         /// <summary>

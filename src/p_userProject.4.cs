@@ -254,12 +254,9 @@ namespace DorviTec
         {
             switch (button_Unlock_TITEST_C.Tag.ToString())
             {
-                // Both branches send the same 02, 01, 04 sequence to 2C. Only the indicator
-                // changes between them.
+                // Unlocking sends 02, 01, 04 to 2C; a single write of 00 locks it again.
                 case "One":
-                    proj__USSC_Write_TI_TEST("2C", "02");
-                    proj__USSC_Write_TI_TEST("2C", "01");
-                    proj__USSC_Write_TI_TEST("2C", "04");
+                    proj__USSC_Write_TI_TEST("2C", "00");
                     button_Unlock_TITEST_C.BackgroundImage = Properties.Resources.redDotbutton;
                     button_Unlock_TITEST_C.Tag = "Zero";
 

@@ -490,11 +490,12 @@ namespace DorviTec
 		private string getTabNumber()
 		{
 			string tabNumber = "";
-			int index = tabControl1.SelectedIndex;
+			// The page's place in the designer's order, whichever pages are hidden or were added
+			// back at the end: the names below are tabPage3 plus that place, as the grid buttons
+			// in .3.cs expect them (tabPage6 is EXT. RAM, tabPage9 is FIFO DATA).
+			int index = Array.IndexOf(new TabPage[] { tabPage3, tabPage4, tabPage5, tabPage16, tabPage6, tabPage7, tabPage8 }, tabControl1.SelectedTab);
 			string errMessage;
 
-			// Maps by position, so the result depends on which pages are currently added; hiding
-			// tabs shifts every later index.
 			switch(index)
 			{
 			case 0:
