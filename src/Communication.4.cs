@@ -1011,13 +1011,13 @@ namespace DorviTec
             {
                 try
                 {
-                    // A value that is not one of the named speeds is parsed as hexadecimal, not
-                    // decimal. For example, "3E8" gives 1000 kHz, while "1000" gives 4096.
-                    ClkSpeed = System.Convert.ToInt32(SPI_CommunicationOptions[1],16);
+                    // A value that is not one of the named speeds is the hand-entered speed code,
+                    // a decimal number from 0 to 255 as the SPI settings tab stores it.
+                    ClkSpeed = System.Convert.ToInt32(SPI_CommunicationOptions[1],10);
                 }
                 catch
                 {
-                    // If hex parsing fails, the clock falls back to 775 kHz and the transfer still
+                    // If parsing fails, the clock falls back to 775 kHz and the transfer still
                     // runs.
                     ClkSpeed = 775;
                     strErrorMessage = "ERROR in: SPI_FREQUENCY, NOT VALID  in 'SPI_communication_Base2'.";

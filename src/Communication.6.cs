@@ -133,8 +133,8 @@ namespace DorviTec
 			I2C_Command_Byte_8[0] = 0x5A;
 
 			I2C_Command_Byte_8[1] = I2C_Convert_SpeedINT_into_byte(
-			                                       I2C_CommunicationOptions[11,setupNumber], 
-			                                       I2C_CommunicationOptions[1,setupNumber]
+			                                       I2C_CommunicationOptions[1,setupNumber], 
+			                                       I2C_CommunicationOptions[2,setupNumber]
 			                                       );  
 
 			if(I2C_CommunicationOptions[11,setupNumber] == "SLEW_RATE_CONTROL_ON")

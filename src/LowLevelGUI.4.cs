@@ -306,7 +306,8 @@ namespace DorviTec
             }
             else if (WhatChanged == "textBoxChipOscDivideByValue")
             {
-                // A divider change only recalculates the display. Unlike the other branches, it
+                // A divider change only recalculates the display and keeps the divider in the
+                // state table, where the status refresh reads it. Unlike the other branches, it
                 // does not stop the oscillator.
                 EventListenersEnabled = false;
                 try { textBoxChip_Osc_d = Convert.ToDouble(textBoxChip_Osc.Text); }
@@ -314,6 +315,7 @@ namespace DorviTec
 
                 try { textBoxChipOscDivideByValue_d = Convert.ToDouble(textBoxChipOscDivideByValue.Text); }
                 catch { EventListenersEnabled = true; return; }
+                StorageData.CurrentTigerIOStates[25, 1] = textBoxChipOscDivideByValue.Text;
                 if (radioButtonHz.Checked)
                 {
                     UpdateChipOscDivControls(textBoxChip_Osc_d, "Hz", textBoxChipOscDivideByValue_d);

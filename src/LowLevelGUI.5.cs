@@ -286,11 +286,11 @@ namespace DorviTec
             if (EventListenersEnabled)
             {
                 bool test = true;
-                int setupNumberToUpdate_index = Tools.TestForValidINT32(comboBox_SPI_SETTINGS_UseSetupNumber.Text, 10, ref test, StorageData.get__minNumberOfSetups(), StorageData.get__maxNumberOfSetups(), "The setup number is not valid");
+                int setupNumberToUpdate_index = Tools.TestForValidINT32(comboBox_SPI_TEST_UseSetupNumber.Text, 10, ref test, StorageData.get__minNumberOfSetups(), StorageData.get__maxNumberOfSetups(), "The setup number is not valid");
                 if (!test) return;
 
-                // The allowed length comes from the stored setup, not the form. A stream length of
-                // 0 or a non-number stops the conversion.
+                // The allowed length comes from the stored setup that this test tab sends with,
+                // not the form. A stream length of 0 or a non-number stops the conversion.
                 string numBitsInStreamSTR = StorageData.SPI_CommunicationOptions[8, setupNumberToUpdate_index];
                 int numBitsInStream = Tools.TestForValidINT32(numBitsInStreamSTR, 10, ref test);
 
@@ -339,7 +339,7 @@ namespace DorviTec
             if (EventListenersEnabled)
             {
                 bool test = true;
-                int setupNumberToUpdate_index = Tools.TestForValidINT32(comboBox_SPI_SETTINGS_UseSetupNumber.Text, 10, ref test, StorageData.get__minNumberOfSetups(), StorageData.get__maxNumberOfSetups(), "The setup number is not valid");
+                int setupNumberToUpdate_index = Tools.TestForValidINT32(comboBox_SPI_TEST_UseSetupNumber.Text, 10, ref test, StorageData.get__minNumberOfSetups(), StorageData.get__maxNumberOfSetups(), "The setup number is not valid");
                 if (!test) return;
 
                 string numBitsInStreamSTR = StorageData.SPI_CommunicationOptions[8, setupNumberToUpdate_index];

@@ -28,9 +28,9 @@ namespace DorviTec
 
             string ChipAddress_and_command = this.textBoxI2C_DIRECT_ADDRESS_COMMAND.Text;
 
-            // Here true means the slave answered with NACK. The 16 is passed through unchanged, as
-            // in the read handler.
-            bool NACK = tiger.I2CWrite(ChipAddress_and_command, master_to_slave, 16, comboBox_I2C_TEST_UseSetupNumber.Text);
+            // I2CWrite returns true when the slave acknowledged, so NACK is its opposite. The 16
+            // is passed through unchanged, as in the read handler.
+            bool NACK = !tiger.I2CWrite(ChipAddress_and_command, master_to_slave, 16, comboBox_I2C_TEST_UseSetupNumber.Text);
 
             if (NACK)
             {
