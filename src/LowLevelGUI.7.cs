@@ -347,21 +347,27 @@ namespace DorviTec
             else if (whatChanged == "textBox_UART_CONFIG_0_TextChanged")
             {
                 update_UART_SettingsFromGUI_Config_0(whatChanged);
+                // A whole typed byte is stored like the boxes it set, and the box then shows
+                // the byte that is kept.
+                if (textBox_UART_CONFIG_0.Text.Length == 2) update_UART_SettingsFromGUI_Config_0("everythingBut");
             }
 
             else if (whatChanged == "textBox_UART_CONFIG_1_TextChanged")
             {
                 update_UART_SettingsFromGUI_Config_1(whatChanged);
+                if (textBox_UART_CONFIG_1.Text.Length == 2) update_UART_SettingsFromGUI_Config_1("everythingBut");
             }
 
             else if (whatChanged == "textBox_UART_CONFIG_2_TextChanged")
             {
                 update_UART_SettingsFromGUI_Config_2(whatChanged);
+                if (textBox_UART_CONFIG_2.Text.Length == 2) update_UART_SettingsFromGUI_Config_2("everythingBut");
             }
 
             else if (whatChanged == "textBox_UART_CONFIG_3_TextChanged")
             {
                 update_UART_SettingsFromGUI_Config_3(whatChanged);
+                if (textBox_UART_CONFIG_3.Text.Length == 2) update_UART_SettingsFromGUI_Config_3("everythingBut");
             }
 
             else if (whatChanged == "textBox_UART_DIRECT_BAUD_HIGH_SPBRGH1_TextChanged")
