@@ -813,7 +813,7 @@ namespace DorviTec
         /// <summary>
         /// Grows the array by one and shifts existing entries right by one, putting the new error
         /// at 0. For example, ["b", "a", ""] becomes ["c", "b", "a", ""]. The shift starts at the
-        /// old length - 1, leaving the new last slot holding the old last entry.
+        /// new last slot, which takes the old last entry.
         /// </summary>
         static void AddCurrentErrorTo_Errors(string error)
         {
@@ -824,7 +824,7 @@ namespace DorviTec
                 temp[i] = Errors[i];
             }
             // make a space
-            for (int i = Errors.Length-1; i>0; i--)
+            for (int i = Errors.Length; i>0; i--)
             {
                 temp[i] = temp[i - 1];
             }
