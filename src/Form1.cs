@@ -653,7 +653,6 @@ namespace DorviTec
         {
             while (true)
             {
-                Application.DoEvents();
                 backgroundWorkerInForm1_DisplayErrors();
                 Thread.Sleep(10);  
             }

@@ -617,8 +617,6 @@ ref bool error_TX_overflow, ref bool error_RX_overflow, ref bool error_bit_overf
             // The loop never ends, so the worker polls until the process exits, once every 200 ms.
             while (true)
             {
-                // Application.DoEvents is called from the worker thread rather than the UI thread.
-                Application.DoEvents();
                 this.backgroundWorker_lowLevelGUI_A();
                 System.Threading.Thread.Sleep(200);
             }

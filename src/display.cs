@@ -512,7 +512,6 @@ namespace DorviTec
             // sleep ends.
             while (true)
             {
-                Application.DoEvents();
                 backgroundWorkerInForm1_tigerTools_A();
                 System.Threading.Thread.Sleep(TigerDVMDisplayLoopSleepTime_in_ms);
             }
@@ -665,7 +664,6 @@ namespace DorviTec
             // Polls every 400 ms for the life of the control.
             while (true)
             {
-                Application.DoEvents();
                 backgroundWorker_verifyUpdateItemCheckState_A();
                 System.Threading.Thread.Sleep(400);
             }

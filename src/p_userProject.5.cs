@@ -256,7 +256,6 @@ namespace DorviTec
 			// startBackgroundWorker1 guards against a second start with IsBusy.
 			while (true)
 			{
-				Application.DoEvents();
 				this.backgroundWorker1_inProject();
 				System.Threading.Thread.Sleep(this.BackgroundWorkerSleepIn_ms);
 			}
@@ -291,7 +290,6 @@ namespace DorviTec
 		{
 			while (true)
 			{
-				Application.DoEvents();
 
 				this.backgroundWorker2_inProject();
 

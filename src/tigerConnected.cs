@@ -179,7 +179,6 @@ namespace DorviTec
         {
             while (true)
             {
-                Application.DoEvents();
                 backgroundWorker__watchTigerUSBConnection();
                 Thread.Sleep(300);
             }
