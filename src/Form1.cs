@@ -539,6 +539,9 @@ namespace DorviTec
             this.display_Panel.Size = new Size(120, 79);
             this.display_Panel.TabIndex = 0;
             this.display_Panel.Text = "display";
+            // An AutoSize panel grows to fit its content when its parent lays it out; Windows does
+            // that at once, Mono only later, so the width read below is made the grown one here.
+            this.display_Panel.Size = this.display_Panel.PreferredSize;
 
             // Push/pull
             int currentPanelWidth = this.display_Panel.Size.Width;
