@@ -71,8 +71,18 @@ namespace DorviTec.Tests
         /// </summary>
         public static List<string> RunAnswering(Action step, DialogResult answer)
         {
+            return RunAnswering(step, f => f.DialogResult = answer);
+        }
+
+        /// <summary>
+        /// Runs a step that opens modal dialogs and hands each one, once, to answer (on the UI
+        /// thread); returns the dialogs' titles and messages in the order seen.
+        /// </summary>
+        public static List<string> RunAnswering(Action step, Action<Form> answer)
+        {
             Form1 form = Main;
             List<string> seen = new List<string>();
+            List<Form> answered = new List<Form>();
             bool running = true;
             Thread watcher = new Thread(() =>
             {
@@ -84,10 +94,11 @@ namespace DorviTec.Tests
                         if (!running) return;
                         foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                         {
-                            if (!f.Modal || f.DialogResult != DialogResult.None) continue;
+                            if (!f.Modal || !f.Visible || f.DialogResult != DialogResult.None || answered.Contains(f)) continue;
                             FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                             seen.Add(f.Text + ": " + (text == null ? "" : text.GetValue(f)));
-                            f.DialogResult = answer;
+                            answered.Add(f);
+                            answer(f);
                         }
                     }));
                 }

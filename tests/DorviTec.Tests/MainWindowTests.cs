@@ -51,18 +51,6 @@ namespace DorviTec.Tests
             return App.Run(condition);
         }
 
-        /// <summary>
-        /// App.RunAnswering with a pause on each side: its watcher may post one more answer up
-        /// to 200 ms after the step, which would answer the next dialog of another step.
-        /// </summary>
-        static List<string> Answering(Action step, DialogResult answer)
-        {
-            App.Wait(300);
-            List<string> seen = App.RunAnswering(step, answer);
-            App.Wait(300);
-            return seen;
-        }
-
         static void ForgetReceived()
         {
             lock (Board) Board.ReceivedCommands.Clear();
@@ -114,6 +102,10 @@ namespace DorviTec.Tests
                     Assert.True(form.Controls.Contains(part) && part.Visible, name);
                 }
                 Assert.Equal(App.Get<p_userProject>(form, "Proj_Panel").getForm1Label_projectString(), form.Text);
+                // The top row runs right to left, each part beside the next, overlapping by the 3 px gap at most.
+                string[] row = { "BaseConverter_Panel", "buttons_calcNote_Panel", "buttons_tigerHelp_Panel", "display_Panel", "tigerConnected_Panel", "button_errors" };
+                for (int i = 1; i < row.Length; i++)
+                    Assert.True(App.Get<Control>(form, row[i]).Right <= App.Get<Control>(form, row[i - 1]).Left + 3, row[i]);
             });
         }
 
@@ -172,13 +164,13 @@ namespace DorviTec.Tests
             // Cancel: nothing happens (IO8 stays low, no firmware check).
             App.Run(() => tiger.setIo8low());
             ForgetReceived();
-            List<string> seen = Answering(() => reset.PerformClick(), DialogResult.Cancel);
+            List<string> seen = App.RunAnswering(() => reset.PerformClick(), DialogResult.Cancel);
             Assert.Contains(seen, s => s.Contains("Entire Application is about to be Reset."));
             Assert.False(Received(0x71));
             Assert.Equal(0x00, Board.PinDrive[8]);
 
             // OK: Initialize__project runs: firmware check, and the pins to their start (IO8 high).
-            Answering(() => reset.PerformClick(), DialogResult.OK);
+            App.RunAnswering(() => reset.PerformClick(), DialogResult.OK);
             Assert.True(Received(0x71));
             Assert.True(Board.PinIsOutput[8] && Board.PinDrive[8] != 0x00);
         }
@@ -346,7 +338,7 @@ namespace DorviTec.Tests
             Assert.False(App.Run(() => panel.isValueChecked("SNOOP")));
 
             // An access level asks for its pass code; cancelled, it stays off.
-            List<string> seen = Answering(() => { ClickOption("TI"); Tools.timeDelay(1000, "ms"); }, DialogResult.Cancel);
+            List<string> seen = App.RunAnswering(() => { ClickOption("TI"); Tools.timeDelay(1000, "ms"); }, DialogResult.Cancel);
             Assert.Contains(seen, s => s.StartsWith("Pass Code"));
             App.Wait(1000);
             Assert.False(App.Run(() => panel.isValueChecked("TI")));
@@ -367,7 +359,7 @@ namespace DorviTec.Tests
             });
 
             // The first frame asks whether to watch for it; the frames are logged either way.
-            List<string> seen = Answering(() => readAll.PerformClick(), DialogResult.No);
+            List<string> seen = App.RunAnswering(() => readAll.PerformClick(), DialogResult.No);
             Assert.Contains(seen, s => s.Contains("MATCH THIS MOSI FRAME"));
             Comm_Snoop snoop = App.Get<Comm_Snoop>(tiger, "Snoop_SPI");
             Assert.NotNull(snoop);
@@ -377,7 +369,7 @@ namespace DorviTec.Tests
 
             // Unchecked, the next transfer closes the window.
             App.Run(() => panel.CheckUncheckValue("SNOOP", false));
-            Answering(() => readAll.PerformClick(), DialogResult.No);
+            App.RunAnswering(() => readAll.PerformClick(), DialogResult.No);
             Assert.Null(App.Get<Comm_Snoop>(tiger, "Snoop_SPI"));
             Assert.True(snoop.IsDisposed);
         }

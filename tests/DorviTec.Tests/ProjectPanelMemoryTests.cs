@@ -101,56 +101,29 @@ namespace DorviTec.Tests
         /// </summary>
         static List<string> RunChoosingFile(Action step, string path)
         {
-            Form1 form = App.Main;
-            List<string> seen = new List<string>();
-            bool running = true;
-            Thread watcher = new Thread(() =>
+            List<string> fileDialogs = new List<string>();
+            List<string> seen = App.RunAnswering(step, f =>
             {
-                while (running)
+                List<Control> all = AllControls(f);
+                Button open = all.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "&Open");
+                ComboBox name = all.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (open == null || name == null)
                 {
-                    Thread.Sleep(200);
-                    form.BeginInvoke((MethodInvoker)(() =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        {
-                            if (!f.Modal || !f.Visible || f.DialogResult != DialogResult.None) continue;
-                            List<Control> all = AllControls(f);
-                            Button open = all.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "&Open");
-                            ComboBox name = all.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                            if (open != null && name != null)
-                            {
-                                if (path == null)
-                                {
-                                    all.OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
-                                }
-                                else
-                                {
-                                    name.Text = path;
-                                    open.PerformClick();
-                                }
-                            }
-                            else
-                            {
-                                System.Reflection.FieldInfo text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                                seen.Add(f.Text + ": " + (text == null ? "" : text.GetValue(f)));
-                                f.DialogResult = DialogResult.OK;
-                            }
-                        }
-                    }));
+                    f.DialogResult = DialogResult.OK;
+                    return;
+                }
+                fileDialogs.Add(f.Text + ": ");
+                if (path == null)
+                {
+                    all.OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+                }
+                else
+                {
+                    name.Text = path;
+                    open.PerformClick();
                 }
             });
-            // A watcher of an earlier step may still post one answer: let it pass first.
-            App.Wait(400);
-            watcher.IsBackground = true;
-            watcher.Start();
-            try { App.Run(step); }
-            finally
-            {
-                running = false;
-                watcher.Join();
-                App.Run(() => { });
-            }
-            return seen;
+            return seen.Where(s => !fileDialogs.Contains(s)).ToList();
         }
 
         static List<Control> AllControls(Control parent)
