@@ -259,12 +259,14 @@ namespace DorviTec
 
 
             //GPIOP0MUX select options
+            comboBox1.Items.Clear();
             comboBox1.Items.Add("00           GND     ");
             comboBox1.Items.Add("01           DAC output");
             comboBox1.Items.Add("04           LNA Output");
 
 
             //SPIMOSI_SPIMISO_DAC_ENABLE  select options   
+            comboBox3.Items.Clear();
             comboBox3.Items.Add("01    SAT_DONE         SAT_MON       SAT_EN");
             comboBox3.Items.Add("04    LIN_TXD_EN         LIN_TXD         LIN_RXD");
             comboBox3.Items.Add("08    GND                GND             FIFO PTR UPDATE");

@@ -531,7 +531,7 @@ namespace DorviTec
                             double rxDat_inches = (((double)rxDat_int) * 2.5e-5 * 1126.0 / 2.0) * 12.0; ;
                             int rxDat_inchesDown = (int)(rxDat_inches/12.0);
                             int rxDat_int_rounded = Tools.convert_Double_to_Int32(rxDat_inches);
-                            string rxDat_string_rounded_B16 = Tools.int32_Into_stringBase16(rxDat_inchesDown);
+                            string rxDat_string_rounded_B16 = Convert.ToString(rxDat_inchesDown);
 
                             double rxDat_int_decimal = rxDat_inches - ((double)rxDat_inchesDown) * 12.0;
                             int rxDat_int_decimalInt = Tools.convert_Double_to_Int32(rxDat_int_decimal);
@@ -552,7 +552,6 @@ namespace DorviTec
                             string rxDat_meters_string = Tools.Double_to_string(rxDat_meters, 2);
                             string rxDat_decimal_string = Tools.int32_Into_stringBase16(rxDat_int_decimalInt);
                             label48.Text = (rxDat_meters_string);
-                            // Feet are displayed in hexadecimal.
                             label40.Text = (rxDat_string_rounded_B16);
                             label43.Text = label43.Text + rxDat_decimal_string;
                            

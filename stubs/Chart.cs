@@ -63,7 +63,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
             ChartAreas = new Collection<ChartArea>();
             Series = new SeriesCollection { Owner = this };
             BackColor = Color.White;
-            DoubleBuffered = true;
+            // Not double-buffered: under Mono a buffered repaint for every point added (the monitor
+            // adds 768 a loop, each followed by a delay that pumps messages) stalls for seconds.
+            DoubleBuffered = false;
         }
 
         public Collection<ChartArea> ChartAreas { get; private set; }

@@ -1,0 +1,441 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Xunit;
+
+namespace DorviTec.Tests
+{
+    /// <summary>
+    /// The project panel's evaluation jobs: LIN, measure distance, the CUSTOMER tab outputs and
+    /// muxes, burst/receive, default trim, the monitor, the access levels and the panel's two
+    /// background workers, each run on the main window against the board stand-in.
+    /// </summary>
+    public class ProjectPanelEvaluationTests
+    {
+        // Select codes of the chip's register banks in the SPI frame: ESFR 110, TI TEST/TRIM 101,
+        // external RAM 010.
+        const int ESFR = 6, TI = 5, ERAM = 2;
+
+        static TigerBoard Board { get { return TigerBoard.Board; } }
+
+        static p_userProject Panel { get { return App.Get<p_userProject>(App.Main, "Proj_Panel"); } }
+
+        static T Ctl<T>(string name)
+        {
+            return App.Get<T>(Panel, name);
+        }
+
+        static byte Reg(int select, int address)
+        {
+            lock (Board)
+            {
+                byte value;
+                Board.SpiRegisters.TryGetValue((select << 16) | address, out value);
+                return value;
+            }
+        }
+
+        static void SetReg(int select, int address, byte value)
+        {
+            lock (Board) { Board.SpiRegisters[(select << 16) | address] = value; }
+        }
+
+        static byte[] LastLinFrame()
+        {
+            lock (Board) { return Board.ReceivedCommands.Last(c => c[0] == 0x6A); }
+        }
+
+        static void WaitFor(Func<bool> condition, int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!App.Run(condition))
+            {
+                Assert.True(DateTime.Now < end, "The panel did not follow the board in time.");
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>The board on the bus, powered, and the panel connected and enabled.</summary>
+        static void Ready()
+        {
+            Board.PluggedIn = true;
+            Board.PowerDownPinVolts = 3.3;
+            Communication tiger = App.Get<Communication>(App.Main, "tiger");
+            WaitFor(() => tiger.IsHardwareStillConnected() && Panel.Enabled, 10000);
+        }
+
+        /// <summary>Shows a page of the panel (and the inner page given) so its buttons can be clicked.</summary>
+        static void Show(string page, string innerTabs = null, string inner = null)
+        {
+            App.Run(() =>
+            {
+                Ctl<TabControl>("tabControl1").SelectedTab = Ctl<TabPage>(page);
+                if (innerTabs != null) Ctl<TabControl>(innerTabs).SelectedTab = Ctl<TabPage>(inner);
+            });
+        }
+
+        /// <summary>Clicks a button and clicks it again, once the condition holds, while its first click still runs.</summary>
+        static void ClickAndStopWhen(Button button, Func<bool> condition)
+        {
+            System.Windows.Forms.Timer again = new System.Windows.Forms.Timer { Interval = 50 };
+            again.Tick += (s, e) =>
+            {
+                if (!condition()) return;
+                again.Stop();
+                button.PerformClick();
+            };
+            again.Start();
+            button.PerformClick();
+            again.Dispose();
+        }
+
+        static void FillEvaluationFields()
+        {
+            App.Run(() =>
+            {
+                Ctl<TextBox>("transducer_Freq").Text = "58";
+                Ctl<TextBox>("BPF_B1").Text = "1A2B";
+                Ctl<TextBox>("BPF_A2").Text = "3C4D";
+                Ctl<TextBox>("BPF_A3").Text = "5E6F";
+                Ctl<TextBox>("LP_B1").Text = "0102";
+                Ctl<TextBox>("LP_A2").Text = "0304";
+            });
+        }
+
+        /// <summary>
+        /// Lets the UI thread work for ms (the display panel's verify worker posts to it) and
+        /// answers each modal window: the pass-code box with the given text and OK, any other
+        /// with OK. Returns the windows' titles in the order seen.
+        /// </summary>
+        static List<string> WorkAnswering(int ms, string passCode)
+        {
+            List<string> seen = new List<string>();
+            App.Run(() =>
+            {
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.Modal || f.DialogResult != DialogResult.None) continue;
+                        seen.Add(f.Text);
+                        if (f is messageBoxReturnText) App.Get<TextBox>(f, "textBox_answer").Text = passCode;
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                answer.Start();
+                Tools.timeDelay(ms, "ms");
+                answer.Dispose();
+            });
+            return seen;
+        }
+
+        /// <summary>Checks or unchecks an item of the display panel's list as a mouse click does.</summary>
+        static void ClickDisplayItem(string item, bool check)
+        {
+            display displayPanel = App.Get<display>(App.Main, "display_Panel");
+            App.Run(() =>
+            {
+                CheckedListBox list = App.Get<CheckedListBox>(displayPanel, "checkedListBox1");
+                int index = list.Items.IndexOf(item);
+                list.SelectedIndex = index;
+                list.SetItemChecked(index, check);
+                App.Call(displayPanel, "checkedListBox1_MouseClick", list, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            });
+        }
+
+        static bool DisplayItemChecked(string item)
+        {
+            display displayPanel = App.Get<display>(App.Main, "display_Panel");
+            return App.Run(() => displayPanel.isValueChecked(item));
+        }
+
+        // ---------------------------------------------------------------- job 6
+
+        [Fact]
+        public void LinTxSendsTheDataAndLinRxShowsTheAnswerAndItsDistance()
+        {
+            Ready();
+            Show("tabPage11", "tabControl2", "tabPage13");
+            App.Run(() =>
+            {
+                Ctl<TextBox>("textBox_lin_txFramePID").Text = "11";
+                Ctl<TextBox>("textBox_lin_TxData").Lines = new[] { "01", "F4" };
+                Ctl<ComboBox>("comboBox_TxChecksum").SelectedItem = "ENHANCED";
+                Ctl<Button>("button_lin_Tx").PerformClick();
+            });
+            Assert.Equal(new byte[] { 0x01, 0xF4 }, Board.LinLastWritten);
+            Assert.Equal(0x11, LastLinFrame()[38]);
+
+            App.Run(() =>
+            {
+                Ctl<TextBox>("textBox_lin_rxFramePID").Text = "22";
+                Ctl<TextBox>("textBox_lin_rxNumBytes").Text = "2";
+                Ctl<ComboBox>("comboBox_RxChecksum").SelectedItem = "ENHANCED";
+                Ctl<Button>("button_lin_rx").PerformClick();
+            });
+            Assert.Equal(0xE2, LastLinFrame()[39]);
+            Assert.Equal(new[] { "01", "F4" }, App.Run(() => Ctl<TextBox>("textBox_lin_RxData").Lines));
+            // 0x01F4 = 500 us of echo time: 500e-6 * 343 / 2 = 0.086 m
+            Assert.Equal("0.09 m", App.Run(() => Ctl<TextBox>("textBox_distance").Text));
+            Assert.DoesNotContain(ErrorQueue.GetErrorsList(), e => e.Contains("LIN CHECKSUM"));
+        }
+
+        [Fact]
+        public void MeasureDistanceRunsUntilClickedAgainAndShowsMetresFeetAndInches()
+        {
+            Ready();
+            Show("tabPage11", "tabControl2", "tabPage14");
+            int framesBefore;
+            lock (Board) framesBefore = Board.ReceivedCommands.Count(c => c[0] == 0x6A);
+            App.Run(() =>
+            {
+                Ctl<Label>("label48").Text = "0.00";
+                ClickAndStopWhen(Ctl<Button>("button_measureDistance"), () => Ctl<Label>("label48").Text != "0.00");
+            });
+
+            Assert.Equal("Zero", App.Run(() => Ctl<Button>("button_measureDistance").Tag));
+            int frames;
+            lock (Board) frames = Board.ReceivedCommands.Count(c => c[0] == 0x6A);
+            Assert.True(frames - framesBefore >= 2);
+            // The start command 14 goes out on ID 11 and the sensor answers 14 14 on ID 22:
+            // 0x1414 counts of 25 us = 0.1285 s of echo, 22.04 m, 72 ft 4 in.
+            Assert.Equal(new byte[] { 0x14 }, Board.LinLastWritten);
+            Assert.Equal("22.04", App.Run(() => Ctl<Label>("label48").Text));
+            Assert.Equal("72", App.Run(() => Ctl<Label>("label40").Text));
+            Assert.Equal("04", App.Run(() => Ctl<Label>("label43").Text));
+        }
+
+        [Fact]
+        public void GpioWaveSendsItsLinFrameOnEachClick()
+        {
+            Ready();
+            Show("tabPage12");
+            Button wave = Ctl<Button>("button_GPIO_Wave");
+            if (App.Run(() => wave.Tag.ToString()) == "One") App.Run(() => wave.PerformClick());
+
+            App.Run(() => wave.PerformClick());
+            Assert.Equal("One", App.Run(() => wave.Tag));
+            Assert.Equal(0x25, LastLinFrame()[38]);
+            Assert.Equal(new byte[] { 0x14 }, Board.LinLastWritten);
+
+            App.Run(() => wave.PerformClick());
+            Assert.Equal("Zero", App.Run(() => wave.Tag));
+            Assert.Equal(0xA6, LastLinFrame()[38]);
+        }
+
+        [Fact]
+        public void GpioEnHandsGpio1And2ToTestModeAndBack()
+        {
+            Ready();
+            Show("tabPage12");
+            Button gpioEn = Ctl<Button>("button_GPIOEN_FOR_DIGITALTEST");
+            if (App.Run(() => gpioEn.Tag.ToString()) == "One") App.Run(() => gpioEn.PerformClick());
+
+            App.Run(() => gpioEn.PerformClick());
+            Assert.Equal(0x2D, Reg(ESFR, 0xBC));
+            Assert.Contains("Test Mode", App.Run(() => Ctl<Label>("label_GPIOEN_FOR_DIGITALTEST").Text));
+
+            App.Run(() => gpioEn.PerformClick());
+            Assert.Equal(0x00, Reg(ESFR, 0xBC));
+            Assert.Contains("Micro", App.Run(() => Ctl<Label>("label_GPIOEN_FOR_DIGITALTEST").Text));
+        }
+
+        [Fact]
+        public void LnaAndDatapathOutputsWriteTheMuxAndDisableEachOther()
+        {
+            Ready();
+            Show("tabPage12");
+            Button lna = Ctl<Button>("LNA_output");
+            Button datapath = Ctl<Button>("datapath_output");
+            App.Run(() =>
+            {
+                if (lna.Tag.ToString() == "One") lna.PerformClick();
+                if (datapath.Tag.ToString() == "One") datapath.PerformClick();
+            });
+
+            App.Run(() => lna.PerformClick());
+            Assert.Equal(0x04, Reg(ESFR, 0xE9));
+            Assert.False(App.Run(() => datapath.Enabled));
+            App.Run(() => lna.PerformClick());
+            Assert.Equal(0x00, Reg(ESFR, 0xE9));
+            Assert.True(App.Run(() => datapath.Enabled));
+
+            App.Run(() => datapath.PerformClick());
+            Assert.Equal(0x01, Reg(ESFR, 0xE9));
+            Assert.Equal(0x03, Reg(ESFR, 0xE5));
+            Assert.False(App.Run(() => lna.Enabled));
+            App.Run(() => datapath.PerformClick());
+            Assert.Equal(0x00, Reg(ESFR, 0xE5));
+            Assert.True(App.Run(() => lna.Enabled));
+        }
+
+        [Fact]
+        public void MuxComboBoxesWriteTheirRegistersAndKeepTheirOptionsOverAReset()
+        {
+            Ready();
+            Show("tabPage12");
+            App.Run(() => Ctl<ComboBox>("comboBox1").SelectedIndex = 2);
+            App.Run(() => Ctl<ComboBox>("comboBox3").SelectedIndex = 3);
+            Assert.Equal(0x04, Reg(ESFR, 0xE9));
+            Assert.Equal(0x0A, Reg(ESFR, 0xEA));
+
+            App.RunAnswering(() => App.Get<Button>(App.Get<tigerConnected>(App.Main, "tigerConnected_Panel"), "button_resetApplication").PerformClick(), DialogResult.OK);
+            Assert.Equal(3, App.Run(() => Ctl<ComboBox>("comboBox1").Items.Count));
+            Assert.Equal(4, App.Run(() => Ctl<ComboBox>("comboBox3").Items.Count));
+        }
+
+        [Fact]
+        public void BurstReceiveProgramsTheBurstAndFiltersFromTheSettings()
+        {
+            Ready();
+            Show("Eval_tab", "tabControl4", "tabPage10");
+            App.Run(() => Ctl<TextBox>("transducer_Freq").Text = "");
+            List<string> seen = App.RunAnswering(() => Ctl<Button>("Burst_Receive").PerformClick(), DialogResult.OK);
+            Assert.Contains(seen, s => s.Contains("Please fill in all fields."));
+
+            FillEvaluationFields();
+            SetReg(ESFR, 0xA7, 0);
+            App.Run(() => Ctl<Button>("Burst_Receive").PerformClick());
+            Assert.Equal(0x1A, Reg(ESFR, 0x92));
+            Assert.Equal(0x2B, Reg(ESFR, 0x93));
+            Assert.Equal(0x04, Reg(ESFR, 0xA4));
+            // 58 kHz: half a period is 8.62 us, 138 (0x8A) ticks of 62.5 ns
+            Assert.Equal(0x8A, Reg(ESFR, 0xA7));
+            Assert.Equal(0x8A, Reg(ESFR, 0xAE));
+            Assert.Equal(0x09, Reg(ESFR, 0xC8));
+        }
+
+        [Fact]
+        public void DefaultTrimWritesTheTrimsAndLocksTheChipAgain()
+        {
+            Ready();
+            Show("Eval_tab", "tabControl4", "tabPage10");
+            foreach (int address in new[] { 0x09, 0x0A, 0x0D, 0x0F, 0x14 }) SetReg(TI, address, 0xFF);
+            App.Run(() => Ctl<Button>("Default_trim").PerformClick());
+
+            Assert.Equal(0x14, Reg(TI, 0x09));
+            Assert.Equal(0x08, Reg(TI, 0x0A));
+            Assert.Equal(0x20, Reg(TI, 0x0D));
+            Assert.Equal(0x1B, Reg(TI, 0x0F));
+            Assert.Equal(0x01, Reg(TI, 0x14));
+            // afterwards the micro runs and the EEPROM and test registers are locked
+            Assert.Equal(0x00, Reg(TI, 0x2F));
+            Assert.Equal(0x00, Reg(TI, 0x2B));
+            Assert.Equal("Zero", App.Run(() => Ctl<Button>("button_Unlock_TIEEPROM").Tag));
+        }
+
+        // ---------------------------------------------------------------- job 7
+
+        [Fact]
+        public void MonitorStartCapturesTheExternalRamIntoTheChartUntilStopAndClearEmptiesIt()
+        {
+            Ready();
+            Show("Eval_tab", "tabControl4", "tabPage15");
+            FillEvaluationFields();
+            for (int i = 0; i < 768; i++) SetReg(ERAM, i, (byte)(i * 3));
+            File.WriteAllText(Path.Combine(Path.GetTempPath(), "DorviTec_Excel.txt"), "");
+            Chart chart = Ctl<Chart>("Monitor_Chart");
+            Button start = Ctl<Button>("Monitor_Start");
+            App.Run(() =>
+            {
+                Ctl<Button>("Monitor_ClearButton").PerformClick();
+                Ctl<TextBox>("MonitorNoLoopsTextBox").Text = "0";
+                Ctl<CheckBox>("MonitorExportDataCheck").Checked = true;
+                ClickAndStopWhen(start, () => chart.Series[1].Points.Count >= 100);
+                Ctl<CheckBox>("MonitorExportDataCheck").Checked = false;
+            });
+
+            Assert.Equal("START", App.Run(() => start.Text));
+            Assert.Equal("1", App.Run(() => Ctl<Label>("CurrentLoopLabel").Text));
+            DataPoint[] points = App.Run(() => chart.Series[1].Points.ToArray());
+            Assert.InRange(points.Length, 100, 767);
+            for (int i = 0; i < points.Length; i++)
+            {
+                Assert.Equal(i, points[i].XValue);
+                Assert.Equal((byte)(i * 3), points[i].YValue);
+            }
+            string[] excel = File.ReadAllLines(Path.Combine(Path.GetTempPath(), "DorviTec_Excel.txt"));
+            Assert.Contains("B1\tDatapath Data1", excel);
+            Assert.Contains("B12\t30", excel);
+
+            App.Run(() => Ctl<Button>("Monitor_ClearButton").PerformClick());
+            Assert.True(App.Run(() => chart.Series.All(s => s.Points.Count == 0)));
+        }
+
+        // ---------------------------------------------------------------- job 8
+
+        [Fact]
+        public void CheckingAnAccessLevelAsksForThePassCodeAndAWrongCodeOpensNothing()
+        {
+            Ready();
+            ClickDisplayItem("TI", true);
+            List<string> seen = WorkAnswering(1500, "x");
+
+            Assert.Equal(new[] { "Pass Code" }, seen);
+            Assert.False(DisplayItemChecked("TI"));
+            Assert.Equal("CURRENTLY_HIDDEN", Panel.unlockMembers[2, 3]);
+            TabControl tabs = Ctl<TabControl>("tabControl1");
+            Assert.False(App.Run(() => tabs.TabPages.Contains(Ctl<TabPage>("tabPage1")) || tabs.TabPages.Contains(Ctl<TabPage>("tabPage2"))));
+        }
+
+        // ---------------------------------------------------------------- job 9
+
+        [Fact]
+        public void PowerDownWorkerPowersTheDutDownBelowTheTripLevelAndUpAgain()
+        {
+            Ready();
+            Label dutPower = App.Get<Label>(App.Get<display>(App.Main, "display_Panel"), "label_DUT_POWER_STATE");
+            ClickDisplayItem("POWER-DOWN TIGER WITH CHIP POWER SUPPLY AUTOMATICALLY", true);
+            WorkAnswering(600, "");
+            try
+            {
+                Assert.True(DisplayItemChecked("POWER-DOWN TIGER WITH CHIP POWER SUPPLY AUTOMATICALLY"));
+                int powerDowns;
+                lock (Board) powerDowns = Board.ReceivedCommands.Count(c => c[0] == 0x73);
+
+                Board.PowerDownPinVolts = 0.1;
+                WaitFor(() => Board.PoweredDown && dutPower.Text == "DUT UNPOWERED" && !Panel.Enabled, 5000);
+                App.Wait(1000);
+                // the low pin is read every 300 ms, but the board is powered down once
+                lock (Board) Assert.Equal(powerDowns + 1, Board.ReceivedCommands.Count(c => c[0] == 0x73));
+
+                Board.PowerDownPinVolts = 3.3;
+                WaitFor(() => !Board.PoweredDown && dutPower.Text == "DUT POWERED" && Panel.Enabled, 5000);
+            }
+            finally
+            {
+                Board.PowerDownPinVolts = 3.3;
+                WaitFor(() => !Board.PoweredDown, 5000);
+                ClickDisplayItem("POWER-DOWN TIGER WITH CHIP POWER SUPPLY AUTOMATICALLY", false);
+                WorkAnswering(600, "");
+            }
+            Assert.Equal("MANUAL", StorageData.get_powerdownStatus());
+        }
+
+        [Fact]
+        public void ConnectionPollRunsFromTheStartAndUnpluggingShowsInTheConnectionState()
+        {
+            Ready();
+            Assert.True(App.Run(() => Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker1").IsBusy));
+            Assert.True(App.Run(() => Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy));
+            Button connect = App.Get<Button>(App.Get<tigerConnected>(App.Main, "tigerConnected_Panel"), "button_connectToHardware");
+            Label dutPower = App.Get<Label>(App.Get<display>(App.Main, "display_Panel"), "label_DUT_POWER_STATE");
+            Communication tiger = App.Get<Communication>(App.Main, "tiger");
+            try
+            {
+                Board.PluggedIn = false;
+                WaitFor(() => !tiger.IsHardwareStillConnected() && connect.Text == "CONNECT TO USB HARDWARE" && dutPower.Text == "UNKNOWN", 5000);
+            }
+            finally
+            {
+                Board.PluggedIn = true;
+            }
+            WaitFor(() => connect.Text == "DISCONNECT USB HARDWARE" && dutPower.Text == "MANUAL", 5000);
+        }
+    }
+}
