@@ -595,6 +595,8 @@ namespace DorviTec
                 {
                     i = i + 3;
                 }
+                if (i > 767)
+                    break; // a skip past the last sample ends the capture
 
                 Tools.StringBase16_to_Int32(proj__USSC_Read_ERAM(Tools.int32_Into_stringBase16(i), "00"), ref valueFromEvalBoard);
                 Monitor_Chart.Series[Monitor_NumberLoops_done%6].Points.AddXY(Convert.ToDouble(i), Convert.ToDouble(valueFromEvalBoard));

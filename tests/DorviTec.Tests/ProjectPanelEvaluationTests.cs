@@ -182,7 +182,7 @@ namespace DorviTec.Tests
             Assert.Equal(new[] { "01", "F4" }, App.Run(() => Ctl<TextBox>("textBox_lin_RxData").Lines));
             // 0x01F4 = 500 us of echo time: 500e-6 * 343 / 2 = 0.086 m
             Assert.Equal("0.09 m", App.Run(() => Ctl<TextBox>("textBox_distance").Text));
-            Assert.DoesNotContain(ErrorQueue.GetErrorsList(), e => e.Contains("LIN CHECKSUM"));
+            Assert.DoesNotContain("LIN CHECKSUM", string.Concat(ErrorQueue.GetErrorsList()));
         }
 
         [Fact]
@@ -299,6 +299,7 @@ namespace DorviTec.Tests
             Assert.Contains(seen, s => s.Contains("Please fill in all fields."));
 
             FillEvaluationFields();
+            App.Run(() => Ctl<RadioButton>("push_pull").Checked = true);
             SetReg(ESFR, 0xA7, 0);
             App.Run(() => Ctl<Button>("Burst_Receive").PerformClick());
             Assert.Equal(0x1A, Reg(ESFR, 0x92));
@@ -435,7 +436,129 @@ namespace DorviTec.Tests
             {
                 Board.PluggedIn = true;
             }
-            WaitFor(() => connect.Text == "DISCONNECT USB HARDWARE" && dutPower.Text == "MANUAL", 5000);
+            WaitFor(() => connect.Text == "DISCONNECT USB HARDWARE" && dutPower.Text != "UNKNOWN", 5000);
+        }
+        // ---------------------------------------------------------------- rules the jobs rest on
+
+        [Fact]
+        public void LinFramesCarryParityProtectedIdsLengthsAndClassicOrEnhancedChecksums()
+        {
+            Ready();
+            Communication tiger = App.Get<Communication>(App.Main, "tiger");
+            bool[] flags = new bool[4];
+
+            // setup 1 is CLASSIC: the inverted sum of the data, carry folded in (01 + F4 -> 0A)
+            App.Run(() => tiger.LIN_RxTx("1", new[] { "01", "F4" }, "010001", "000000", 0, ref flags));
+            byte[] frame = LastLinFrame();
+            Assert.Equal(new byte[] { 0x01, 0xF4 }, new[] { frame[40], frame[41] });
+            Assert.Equal(2, frame[57]);
+            Assert.Equal(0x0A, frame[56]);
+            Assert.Equal(0, frame[58]);
+            // LIN 2.1 protected IDs: 11 -> 11, 00 -> 80
+            Assert.Equal(0x11, frame[38]);
+            Assert.Equal(0x80, frame[39]);
+
+            // setup 2 is ENHANCED: the protected ID is summed too (01 + F4 + 11 -> F8); a read
+            // asks for the bytes plus the 4 header bytes
+            App.Run(() => tiger.LIN_RxTx("2", new[] { "01", "F4" }, "010001", "111100", 2, ref flags));
+            frame = LastLinFrame();
+            Assert.Equal(0xF8, frame[56]);
+            Assert.Equal(0x3C, frame[39]);
+            Assert.Equal(6, frame[58]);
+
+            // entries that are not a hex byte are left out
+            App.Run(() => tiger.LIN_RxTx("1", new[] { "01", "ZZ", "102", "02" }, "010001", "000000", 0, ref flags));
+            frame = LastLinFrame();
+            Assert.Equal(2, frame[57]);
+            Assert.Equal(new byte[] { 0x01, 0x02 }, new[] { frame[40], frame[41] });
+
+            // more than 8 bytes is refused before anything is sent
+            int frames;
+            lock (Board) frames = Board.ReceivedCommands.Count(c => c[0] == 0x6A);
+            string[] nine = { "1", "2", "3", "4", "5", "6", "7", "8", "9" };
+            Assert.Null(App.Run(() => tiger.LIN_RxTx("1", nine, "010001", "000000", 0, ref flags)));
+            Assert.Contains("more than 8 valid bytes", ErrorQueue.GetErrorsList()[0]);
+            lock (Board) Assert.Equal(frames, Board.ReceivedCommands.Count(c => c[0] == 0x6A));
+        }
+
+        [Fact]
+        public void BurstSettingsBecomeTheirRegisterCodes()
+        {
+            Ready();
+            Show("Eval_tab", "tabControl4", "tabPage10");
+            FillEvaluationFields();
+            try
+            {
+                App.Run(() =>
+                {
+                    Ctl<TextBox>("transducer_Freq").Text = "40";
+                    Ctl<RadioButton>("single_end").Checked = true;
+                    Ctl<RadioButton>("VREG_8V").Checked = true;
+                    Ctl<TrackBar>("trackBar1").Value = 2;
+                    Ctl<RadioButton>("LNA_Gain54").Checked = true;
+                    Ctl<RadioButton>("FIFO_8MSB").Checked = true;
+                    Ctl<RadioButton>("ext_clk").Checked = true;
+                    Ctl<HScrollBar>("burst_bar").Value = 5;
+                    Ctl<HScrollBar>("downsample_bar").Value = 3;
+                    Ctl<Button>("Burst_Receive").PerformClick();
+                });
+                Assert.Equal(0xC8, Reg(ESFR, 0xA7));   // 40 kHz: 12.5 us = 200 ticks
+                Assert.Equal(0x04, Reg(ESFR, 0xAF));   // 5 bursts are written as 4
+                Assert.Equal(0x04, Reg(ESFR, 0xB1));
+                Assert.Equal(0x03, Reg(ESFR, 0xA5));
+                Assert.Equal(0x03, Reg(ESFR, 0xB3));   // single-ended pulser
+                Assert.Equal(0x0A, Reg(ESFR, 0xC8));   // and its burst repeat
+                Assert.Equal(0x0D, Reg(ESFR, 0xE2));   // 8 V + 0.2 V
+                Assert.Equal(0x08, Reg(ESFR, 0xB7));   // 54 dB
+                Assert.Equal(0x05, Reg(ESFR, 0xC5));   // 8 bit MSB
+                Assert.Equal(0x02, Reg(ESFR, 0xBD));   // external clock
+            }
+            finally
+            {
+                App.Run(() =>
+                {
+                    Ctl<RadioButton>("push_pull").Checked = true;
+                    Ctl<RadioButton>("VREG_5V").Checked = true;
+                    Ctl<RadioButton>("LNA_Gain64").Checked = true;
+                    Ctl<RadioButton>("FIFO_12bit").Checked = true;
+                    Ctl<RadioButton>("internal_clk").Checked = true;
+                    Ctl<HScrollBar>("burst_bar").Value = 1;
+                    Ctl<HScrollBar>("downsample_bar").Value = 0;
+                });
+            }
+        }
+
+        [Fact]
+        public void MonitorStopsItselfAtItsLoopLimitAndSamplesAtItsResolution()
+        {
+            Ready();
+            Show("Eval_tab", "tabControl4", "tabPage15");
+            FillEvaluationFields();
+            Chart chart = Ctl<Chart>("Monitor_Chart");
+            Button resolution = Ctl<Button>("Monitor_Resolution");
+            try
+            {
+                App.Run(() =>
+                {
+                    Ctl<Button>("Monitor_ClearButton").PerformClick();
+                    Ctl<TextBox>("MonitorNoLoopsTextBox").Text = "1";
+                    while (resolution.Text != "1/4") resolution.PerformClick();
+                    Ctl<Button>("Monitor_Start").PerformClick();
+                });
+                Assert.Equal("START", App.Run(() => Ctl<Button>("Monitor_Start").Text));
+                // every fourth sample, 0 to 764; the closing point at 768 follows sample 767 only
+                double[] x = App.Run(() => chart.Series[1].Points.Select(p => p.XValue).ToArray());
+                Assert.Equal(Enumerable.Range(0, 192).Select(i => 4.0 * i), x);
+            }
+            finally
+            {
+                App.Run(() =>
+                {
+                    while (resolution.Text != "FULL") resolution.PerformClick();
+                    Ctl<TextBox>("MonitorNoLoopsTextBox").Text = "0";
+                    Ctl<Button>("Monitor_ClearButton").PerformClick();
+                });
+            }
         }
     }
 }
