@@ -133,6 +133,18 @@ namespace DorviTec.Tests
             throw new MissingMethodException(owner.GetType().Name, name);
         }
 
+        /// <summary>Polls a condition on the UI thread until it holds or the time is up; tells whether it held.</summary>
+        public static bool WaitFor(Func<bool> condition, int ms = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                if (Run(condition)) return true;
+                Thread.Sleep(50);
+            }
+            return Run(condition);
+        }
+
         /// <summary>Lets the UI thread work for a while (the panels' workers post to it).</summary>
         public static void Wait(int ms)
         {

@@ -35,20 +35,8 @@ namespace DorviTec.Tests
         {
             Communication tiger = Tiger;
             Board.PluggedIn = true;
-            Assert.True(WaitFor(() => tiger.IsHardwareStillConnected()));
+            Assert.True(App.WaitFor(() => tiger.IsHardwareStillConnected()));
             return tiger;
-        }
-
-        /// <summary>Polls a condition on the UI thread until it holds or the time is up.</summary>
-        static bool WaitFor(Func<bool> condition, int ms = 5000)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                if (App.Run(condition)) return true;
-                Thread.Sleep(50);
-            }
-            return App.Run(condition);
         }
 
         static void ForgetReceived()
@@ -115,7 +103,7 @@ namespace DorviTec.Tests
             Button button = App.Get<Button>(Part<tigerConnected>("tigerConnected_Panel"), "button_connectToHardware");
             Communication tiger = Tiger;
             Board.PluggedIn = true;
-            Assert.True(WaitFor(() => button.Text == DISCONNECT && tiger.IsHardwareStillConnected()));
+            Assert.True(App.WaitFor(() => button.Text == DISCONNECT && tiger.IsHardwareStillConnected()));
 
             // DISCONNECT closes the driver and leaves the label; the watcher then finds the board
             // again and validates it anew (0x72).
@@ -126,11 +114,11 @@ namespace DorviTec.Tests
                 Assert.False(tiger.IsHardwareStillConnected());
                 Assert.Equal(DISCONNECT, button.Text);
             });
-            Assert.True(WaitFor(() => Received(0x72) && button.Text == DISCONNECT && tiger.IsHardwareStillConnected()));
+            Assert.True(App.WaitFor(() => Received(0x72) && button.Text == DISCONNECT && tiger.IsHardwareStillConnected()));
 
             // Unplugged: the watcher relabels to CONNECT, and CONNECT finds no board.
             Board.PluggedIn = false;
-            Assert.True(WaitFor(() => button.Text == CONNECT));
+            Assert.True(App.WaitFor(() => button.Text == CONNECT));
             App.Run(() => button.PerformClick());
             Assert.Equal(CONNECT, App.Run(() => button.Text));
             // Plugged back: CONNECT connects.
@@ -218,7 +206,7 @@ namespace DorviTec.Tests
 
             App.Run(() => App.Get<Button>(panel, "button_notepad").PerformClick());
             Assert.Equal("ERROR - Notepad function is not avalible.", NewestError());
-            Assert.True(WaitFor(() => errors.BackColor == Color.Red, 1000));
+            Assert.True(App.WaitFor(() => errors.BackColor == Color.Red, 1000));
 
             App.Run(() => App.Get<Button>(panel, "button_calc").PerformClick());
             Assert.Equal("ERROR - Calculator function is not avalible.", NewestError());
@@ -235,12 +223,12 @@ namespace DorviTec.Tests
                 ErrorQueue.ErrorHandler("first test error", false);
                 ErrorQueue.ErrorHandler("second test error", false);
             });
-            Assert.True(WaitFor(() => errors.BackColor == Color.Red, 1000));
+            Assert.True(App.WaitFor(() => errors.BackColor == Color.Red, 1000));
 
             App.Run(() => errors.PerformClick());
             errorsDisplay window = App.Run(() => Application.OpenForms.OfType<errorsDisplay>().Single());
             TextBox list = App.Get<TextBox>(window, "textBox_DisplayErrorsForm");
-            Assert.True(WaitFor(() => list.Lines.Length > 1 && list.Lines[0] == "ERROR - second test error"
+            Assert.True(App.WaitFor(() => list.Lines.Length > 1 && list.Lines[0] == "ERROR - second test error"
                                                             && list.Lines[1] == "ERROR - first test error", 1000));
 
             App.Run(() => App.Get<Button>(window, "button_clearErrors").PerformClick());
@@ -280,7 +268,7 @@ namespace DorviTec.Tests
                 panel.CheckUncheckValue("REAL TIME DVM MONITOR", true);
                 clock.Text = "TIME";
             });
-            Assert.True(WaitFor(() => list.Items[1].ToString() == "DVM1 = 1.25 V"));
+            Assert.True(App.WaitFor(() => list.Items[1].ToString() == "DVM1 = 1.25 V"));
             Assert.Equal("JUMPER = 3V", row(0));
             Assert.Equal("DVM2 = 2.50 V", row(2));
             Assert.Equal("DVM3 = 0.50 V", row(3));
@@ -292,15 +280,15 @@ namespace DorviTec.Tests
 
             // The DAC row follows the DAC; the power label follows the board on the bus.
             App.Run(() => tiger.set_DAC_disable("HIZ"));
-            Assert.True(WaitFor(() => list.Items[6].ToString() == "DAC: V = OFF"));
+            Assert.True(App.WaitFor(() => list.Items[6].ToString() == "DAC: V = OFF"));
             Assert.Equal("MANUAL", App.Run(() => dut.Text));
             Board.PluggedIn = false;
-            Assert.True(WaitFor(() => dut.Text == "UNKNOWN"));
+            Assert.True(App.WaitFor(() => dut.Text == "UNKNOWN"));
             Board.PluggedIn = true;
-            Assert.True(WaitFor(() => dut.Text == "MANUAL"));
+            Assert.True(App.WaitFor(() => dut.Text == "MANUAL"));
 
             App.Run(() => panel.CheckUncheckValue("REAL TIME DVM MONITOR", false));
-            Assert.True(WaitFor(() => list.Items[1].ToString() == "DVM1 = -.--- V"));
+            Assert.True(App.WaitFor(() => list.Items[1].ToString() == "DVM1 = -.--- V"));
         }
 
         [Fact]
@@ -322,13 +310,13 @@ namespace DorviTec.Tests
             // Automatic power-down: a low PWRDWN pin powers the board down, the label and the
             // project panel follow, and the pin coming back powers it up.
             App.Run(() => ClickOption(AUTO));
-            Assert.True(WaitFor(() => panel.isValueChecked(AUTO) && dut.Text == "DUT POWERED"));
+            Assert.True(App.WaitFor(() => panel.isValueChecked(AUTO) && dut.Text == "DUT POWERED"));
             Board.PowerDownPinVolts = 0.2;
-            Assert.True(WaitFor(() => Board.PoweredDown && dut.Text == "DUT UNPOWERED" && !project.Enabled));
+            Assert.True(App.WaitFor(() => Board.PoweredDown && dut.Text == "DUT UNPOWERED" && !project.Enabled));
             Board.PowerDownPinVolts = 3.3;
-            Assert.True(WaitFor(() => !Board.PoweredDown && dut.Text == "DUT POWERED" && project.Enabled));
+            Assert.True(App.WaitFor(() => !Board.PoweredDown && dut.Text == "DUT POWERED" && project.Enabled));
             App.Run(() => ClickOption(AUTO));
-            Assert.True(WaitFor(() => !panel.isValueChecked(AUTO) && dut.Text == "MANUAL"));
+            Assert.True(App.WaitFor(() => !panel.isValueChecked(AUTO) && dut.Text == "MANUAL"));
 
             App.Run(() => ClickOption("SNOOP"));
             App.Wait(1000);

@@ -51,12 +51,7 @@ namespace DorviTec.Tests
 
         static void WaitFor(Func<bool> condition, int ms)
         {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (!App.Run(condition))
-            {
-                Assert.True(DateTime.Now < end, "The panel did not follow the board in time.");
-                Thread.Sleep(100);
-            }
+            Assert.True(App.WaitFor(condition, ms), "The panel did not follow the board in time.");
         }
 
         /// <summary>The board on the bus, powered, and the panel connected and enabled.</summary>

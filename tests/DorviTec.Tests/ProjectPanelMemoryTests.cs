@@ -404,6 +404,13 @@ namespace DorviTec.Tests
             string hex = Path.Combine(Path.GetTempPath(), "projmem_records.hex");
             string[,] pairs = null;
             List<string> boxes;
+            Action parse = () =>
+            {
+                Files file = new Files();
+                file.textFileOpenForRead("R2D24434234141.hex", new[] { "hex" }, Path.GetTempPath());
+                pairs = file.TextFileReadWholeFileAndParseAddressData(8, 4);
+                file.Dispose();
+            };
             try
             {
                 // Each data byte gets its own address; other record types and lines are passed
@@ -416,25 +423,13 @@ namespace DorviTec.Tests
                     ":00000001FF",
                     Record(0x0020, 0x99),
                 });
-                boxes = RunChoosingFile(() =>
-                {
-                    Files file = new Files();
-                    file.textFileOpenForRead("R2D24434234141.hex", new[] { "hex" }, Path.GetTempPath());
-                    pairs = file.TextFileReadWholeFileAndParseAddressData(8, 4);
-                    file.Dispose();
-                }, hex);
+                boxes = RunChoosingFile(parse, hex);
                 Assert.Empty(boxes);
                 Assert.Equal(new[,] { { "0010", "AB" }, { "0011", "01" }, { "0012", "02" } }, pairs);
 
                 // A record that does not parse is reported and ends the reading.
                 File.WriteAllLines(hex, new[] { Record(0x0100, 0x55), ":0200", Record(0x0200, 0x66) });
-                boxes = RunChoosingFile(() =>
-                {
-                    Files file = new Files();
-                    file.textFileOpenForRead("R2D24434234141.hex", new[] { "hex" }, Path.GetTempPath());
-                    pairs = file.TextFileReadWholeFileAndParseAddressData(8, 4);
-                    file.Dispose();
-                }, hex);
+                boxes = RunChoosingFile(parse, hex);
                 Assert.Single(boxes);
                 Assert.Contains("Line 2 of the HEX file is not a valid record", boxes[0]);
                 Assert.Equal(new[,] { { "0100", "55" } }, pairs);
