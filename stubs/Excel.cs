@@ -10,9 +10,9 @@ using System.IO;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public enum XlVAlign { xlVAlignBottom = -4107, xlVAlignCenter = -4108, xlVAlignTop = -4160 }
+    public enum XlVAlign { xlVAlignCenter = -4108 }
 
-    public enum XlRowCol { xlColumns = 2, xlRows = 1 }
+    public enum XlRowCol { xlColumns = 2 }
 
     public enum XlChartType { xlLine = 4 }
 
