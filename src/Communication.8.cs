@@ -906,8 +906,8 @@ namespace DorviTec
 
         /// <summary>
         /// The window is created the first time SNOOP is checked. It gets data while SNOOP stays
-        /// checked and is disposed once SNOOP is unchecked. After that, checking SNOOP again opens
-        /// a new window.
+        /// checked and is disposed once SNOOP is unchecked or the window is closed. After that,
+        /// checking SNOOP again opens a new window.
         /// </summary>
         private void commSnoop_SPI(string MOSI_B2, string MISO_B2)
         {
@@ -915,7 +915,7 @@ namespace DorviTec
             {
                 return;
             }
-            if (display_PanelC.isValueChecked("SNOOP") && Snoop_SPI == null)
+            if (display_PanelC.isValueChecked("SNOOP") && (Snoop_SPI == null || Snoop_SPI.IsDisposed))
             {
                 Snoop_SPI = new Comm_Snoop(tigerC, progressBar_form1C, display_PanelC, label_statusIndicatorC, Proj_PanelC, "");
                 Snoop_SPI.Show();
@@ -943,7 +943,7 @@ namespace DorviTec
             {
                 return;
             }
-            if (display_PanelC.isValueChecked("SNOOP") && Snoop_I2C == null)
+            if (display_PanelC.isValueChecked("SNOOP") && (Snoop_I2C == null || Snoop_I2C.IsDisposed))
             {
                 Snoop_I2C = new Comm_Snoop(tigerC, progressBar_form1C, display_PanelC, label_statusIndicatorC, Proj_PanelC, "");
                 Snoop_I2C.Show();
@@ -970,7 +970,7 @@ namespace DorviTec
             {
                 return;
             }
-            if (display_PanelC.isValueChecked("SNOOP") && Snoop_UART == null)
+            if (display_PanelC.isValueChecked("SNOOP") && (Snoop_UART == null || Snoop_UART.IsDisposed))
             {
                 Snoop_UART = new Comm_Snoop(tigerC, progressBar_form1C, display_PanelC, label_statusIndicatorC, Proj_PanelC, "");
                 Snoop_UART.Show();

@@ -367,8 +367,6 @@ namespace DorviTec
 
             InitializeTigerFor_p_userProject();
 
-            tabControl1.SelectedTab = tabPage1;
-
             //---Un-Check the TEST REG RADIO BUTTON ---------------//
             display_Panel.CheckUncheckValue(unlockMembers[1, 0], false);
 
@@ -392,9 +390,9 @@ namespace DorviTec
             // while load_defaultTrims talks to the device.
             startBackgroundWorker1();
             startBackgroundWorker2();
-            // Hiding tab pages after selecting tabPage1 leaves that tab chosen as the starting
-            // view.
+            // The starting view is ESFR, chosen once the hidden tab pages are gone.
             InitializeTabPagesViewHiddenAtLoadTime();
+            tabControl1.SelectedTab = tabPage3;
 
             // -----------------Load Default Values--------------
             load_defaultTrims();

@@ -95,10 +95,9 @@ namespace DorviTec
                 if (tiger.IsHardwareStillConnected() == true)
                 {
                     bool didIHardwareDisconnect = tiger.DisconnectFromHardware();
-                    // A failed disconnect moves to the "RECONNECT" label. A successful one leaves
-                    // the label as "DISCONNECT", and the watcher then sees no board and flips it
-                    // back to "CONNECT".
-                    if (didIHardwareDisconnect == false)
+                    // A successful disconnect moves to the "RECONNECT" label, which the watcher
+                    // leaves alone, so the board stays disconnected until the user clicks again.
+                    if (didIHardwareDisconnect == true)
                     {
                         button_connectToHardware.Text = "RECONNECT TO USB HARDWARE";
                     }

@@ -105,16 +105,20 @@ namespace DorviTec.Tests
             Board.PluggedIn = true;
             Assert.True(App.WaitFor(() => button.Text == DISCONNECT && tiger.IsHardwareStillConnected()));
 
-            // DISCONNECT closes the driver and leaves the label; the watcher then finds the board
-            // again and validates it anew (0x72).
+            // DISCONNECT closes the driver and moves to RECONNECT, which the watcher leaves alone:
+            // no command reaches the board until a click connects and validates it anew (0x72).
             ForgetReceived();
+            App.Run(() => button.PerformClick());
+            App.Wait(700);
             App.Run(() =>
             {
-                button.PerformClick();
+                Assert.Equal(RECONNECT, button.Text);
                 Assert.False(tiger.IsHardwareStillConnected());
+                lock (Board) Assert.Empty(Board.ReceivedCommands);
+                button.PerformClick();
                 Assert.Equal(DISCONNECT, button.Text);
+                Assert.True(tiger.IsHardwareStillConnected() && Received(0x72));
             });
-            Assert.True(App.WaitFor(() => Received(0x72) && button.Text == DISCONNECT && tiger.IsHardwareStillConnected()));
 
             // Unplugged: the watcher relabels to CONNECT, and CONNECT finds no board.
             Board.PluggedIn = false;
@@ -125,18 +129,6 @@ namespace DorviTec.Tests
             App.Run(() =>
             {
                 Board.PluggedIn = true;
-                button.PerformClick();
-                Assert.Equal(DISCONNECT, button.Text);
-                Assert.True(tiger.IsHardwareStillConnected());
-            });
-
-            // RECONNECT (the label a failed disconnect leaves) is not retried by the watcher; a
-            // click connects.
-            App.Run(() => { tiger.DisconnectFromHardware(); button.Text = RECONNECT; });
-            App.Wait(700);
-            App.Run(() =>
-            {
-                Assert.Equal(RECONNECT, button.Text);
                 button.PerformClick();
                 Assert.Equal(DISCONNECT, button.Text);
                 Assert.True(tiger.IsHardwareStillConnected());
@@ -161,6 +153,13 @@ namespace DorviTec.Tests
             App.RunAnswering(() => reset.PerformClick(), DialogResult.OK);
             Assert.True(Received(0x71));
             Assert.True(Board.PinIsOutput[8] && Board.PinDrive[8] != 0x00);
+            // The starting tab (ESFR) is chosen again, and READ ALL reads it.
+            p_userProject project = Part<p_userProject>("Proj_Panel");
+            App.Run(() =>
+            {
+                Assert.Same(App.Get<TabPage>(project, "tabPage3"), App.Get<TabControl>(project, "tabControl1").SelectedTab);
+                App.Get<Button>(project, "button_readAll").PerformClick();
+            });
         }
 
         [Fact]
@@ -354,6 +353,12 @@ namespace DorviTec.Tests
             string log = App.Run(() => snoop.Visible ? App.Get<TextBox>(snoop, "textBox_datalog_all").Text : "");
             Assert.Contains("MOSI: 000", log);
             Assert.True(log.Split('\n').Count(l => l.Contains("MISO: ")) > 1, log);
+
+            // Closed by hand (which unticks SNOOP) and ticked again: the next frames open a new window.
+            App.Run(() => { snoop.Close(); panel.CheckUncheckValue("SNOOP", true); });
+            App.RunAnswering(() => readAll.PerformClick(), DialogResult.No);
+            snoop = App.Get<Comm_Snoop>(tiger, "Snoop_SPI");
+            Assert.Contains("MOSI: 000", App.Run(() => snoop.Visible ? App.Get<TextBox>(snoop, "textBox_datalog_all").Text : ""));
 
             // Unchecked, the next transfer closes the window.
             App.Run(() => panel.CheckUncheckValue("SNOOP", false));
