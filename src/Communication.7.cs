@@ -568,14 +568,13 @@ namespace DorviTec
             return RX_Words_b2;
             }
         /// <summary>
-        /// Returns the setup number as an int, or -1 when the check fails. Convert.ToInt32 throws
-        /// on text that is not a number.
+        /// Returns the setup number as an int, or -1 when the check fails.
         /// </summary>
         private int USART_checkForValidSetupNumber_s(string setupNumber_s)
             {
             int setupNumber_i = 1;
 
-            bool valid = Tools.TestForValidINT32(setupNumber_i, 1, 9, "The UART setup number is not valid.");
+            bool valid = Tools.TestForValidINT32(setupNumber_s, 10, 1, 9, "The UART setup number is not valid.");
             if(valid)
                 {
                 setupNumber_i = Convert.ToInt32(setupNumber_s);

@@ -941,7 +941,7 @@ namespace DorviTec
 
         public static int get__maxNumberOfSetups()
         {
-            return StorageData.MaxNumberOfSetups;
+            return StorageData.MaxNumberOfSetups - 1;
         }
         
         #region TIGER state
