@@ -846,9 +846,9 @@ namespace DorviTec
         public string SPI_communication_Base16(string MOSI_B16, string setupNumber)
 				{
 					string MISO="";
-					// setupNumber must be a base-10 integer from 1 to MaxNumberOfSetups. Otherwise
+					// setupNumber must be a base-10 integer from 1 to MaxNumberOfSetups - 1. Otherwise
 					// the method returns an empty MISO string and sends nothing.
-					bool isValid = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.MaxNumberOfSetups, "Setup Number is not valid");
+					bool isValid = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid");
 					int setup = 0;
 					if (isValid)
 					{
@@ -875,7 +875,7 @@ namespace DorviTec
             string MISO = "";
             // Same range check as the hex path. An invalid setup returns an empty string without
             // touching the adapter.
-            bool isValid = Tools.TestForValidINT32(setupNumber, 10, 1,StorageData.MaxNumberOfSetups, "Setup Number is not valid");
+            bool isValid = Tools.TestForValidINT32(setupNumber, 10, 1,StorageData.get__maxNumberOfSetups(), "Setup Number is not valid");
             int setup = 0;
             if (isValid)
             {

@@ -410,9 +410,9 @@ namespace DorviTec
         //overload 1
         public bool I2CWrite(string Command_MemAddress_byte_B16, string DataToWrite_B16_B2, int Base, string setupNumber)
         {
-            // The setup number must be a base-10 integer from 1 to MaxNumberOfSetups; if it is
+            // The setup number must be a base-10 integer from 1 to MaxNumberOfSetups - 1; if it is
             // not, the write returns false.
-            bool Xpass = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.MaxNumberOfSetups, "Setup Number is not valid");
+            bool Xpass = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid");
 
             int SetupNumber = 0;
             if (Xpass)
@@ -783,7 +783,7 @@ namespace DorviTec
         //overload 1
         public string I2CRead(int NumBytesToRead, string byteToWrite_No2__No60_b2_b16, int Base, string setupNumber)
         {
-            bool Xpass = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.MaxNumberOfSetups, "Setup Number is not valid");
+            bool Xpass = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid");
 
             int SetupNumber = 0;
             if (Xpass)
@@ -1519,13 +1519,13 @@ namespace DorviTec
 
         #region FAT FUNCTION
         /// <summary>
-        /// Validates the setup number as 1 to MaxNumberOfSetups and returns an empty string when it
+        /// Validates the setup number as 1 to MaxNumberOfSetups - 1 and returns an empty string when it
         /// is invalid.
         /// </summary>
         public string I2CFindAllChipAddressesOnBus(string setupNumber)
         {
             string commStream = "";
-            bool Xpass = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.MaxNumberOfSetups, "Setup Number is not valid");
+            bool Xpass = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid");
 
             int SetupNumber = 0;
             if (Xpass)

@@ -16,9 +16,9 @@ namespace DorviTec
 		{
 			// Test if Setup Number is Valid
 			bool tester; 
-			// The setup number is only parsed after it has passed the range 1..MaxNumberOfSetups,
+			// The setup number is only parsed after it has passed the range 1..MaxNumberOfSetups - 1,
 			// so it can safely index the second dimension of the options table.
-			tester = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.MaxNumberOfSetups, "Setup Number is not valid"); 
+			tester = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid"); 
 			int setupNumber_i;
 			
 			if(tester) 
@@ -35,7 +35,7 @@ namespace DorviTec
 		{
 			// Test if Setup Number is Valid
 			bool tester; 
-			tester = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.MaxNumberOfSetups, "Setup Number is not valid"); 
+			tester = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid"); 
 			int setupNumber_i;
 			
 			if(tester) 
@@ -51,7 +51,7 @@ namespace DorviTec
 		{
 			// Test if Setup Number is Valid
 			bool tester; 
-			tester = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.MaxNumberOfSetups, "Setup Number is not valid"); 
+			tester = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid"); 
 			int setupNumber_i;
 			
 			if(tester) 
@@ -67,7 +67,7 @@ namespace DorviTec
 		{
 			// Test if Setup Number is Valid
 			bool tester; 
-			tester = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.MaxNumberOfSetups, "Setup Number is not valid"); 
+			tester = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid"); 
 			int setupNumber_i;
 			
 			if(tester) 
@@ -86,7 +86,7 @@ namespace DorviTec
 		{
 			// Test if Setup Number is Valid
 			bool tester; 
-			tester = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.MaxNumberOfSetups, "Setup Number is not valid"); 
+			tester = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid"); 
 			int setupNumber_i;
 			
 			if(tester) 
@@ -102,7 +102,7 @@ namespace DorviTec
 		{
 			// Test if Setup Number is Valid
 			bool tester; 
-			tester = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.MaxNumberOfSetups, "Setup Number is not valid"); 
+			tester = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid"); 
 			int setupNumber_i;
 			
 			if(tester) 
@@ -306,7 +306,7 @@ namespace DorviTec
 		{ 
 			// Test if Setup Number is Valid
 			int SetupNumber_i = 0; 
-			bool tester = Tools.TestForValidINT32(SetupNumber, 10, 1, StorageData.MaxNumberOfSetups, "Setup Number is not Valid"); 
+			bool tester = Tools.TestForValidINT32(SetupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not Valid"); 
 			if(tester) 
 			     SetupNumber_i = Convert.ToInt32(SetupNumber, 10); 
 			else 
@@ -394,7 +394,7 @@ namespace DorviTec
 		{
 			// Test if Setup Number is Valid
 			int SetupNumber_i = 0; 
-			bool tester = Tools.TestForValidINT32(SetupNumber, 10, 1, StorageData.MaxNumberOfSetups, "Setup Number is not Valid"); 
+			bool tester = Tools.TestForValidINT32(SetupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not Valid"); 
 			if(tester)  
 			     SetupNumber_i = Convert.ToInt32(SetupNumber, 10); 
 			else 
@@ -517,7 +517,7 @@ namespace DorviTec
 			//*******************************//
 			int setupNumber_i = 1; // default
 			bool tester; 
-			// This overload accepts setup numbers 1..9 rather than 1..MaxNumberOfSetups, unlike
+			// This overload accepts setup numbers 1..9 rather than 1..MaxNumberOfSetups - 1, unlike
 			// the other entry points.
 			tester = Tools.TestForValidINT32(setupNumber_s, 10, 1, 9, "The UART setup number is not valid.");
 			if(tester) 

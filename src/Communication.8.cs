@@ -18,7 +18,7 @@ namespace DorviTec
 			int setupNumber_i = 0;
 			// A setup number that fails the range check makes the whole call return null before
 			// anything is sent, so callers must handle a null result as well as an empty one.
-			bool isValidInput = Tools.TestForValidINT32(SetupNumber, 10, 1, StorageData.MaxNumberOfSetups, "Setup Number is not Valid");
+			bool isValidInput = Tools.TestForValidINT32(SetupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not Valid");
 			if (isValidInput)
 			{
 				setupNumber_i = Convert.ToInt32(SetupNumber, 10);
@@ -87,7 +87,7 @@ namespace DorviTec
         public byte[] USART_OPEN_LIN(string SetupNumber)
         {
             int setupNumber_i = 0;
-            bool isValidInput = Tools.TestForValidINT32(SetupNumber, 10, 1, StorageData.MaxNumberOfSetups, "Setup Number is not Valid");
+            bool isValidInput = Tools.TestForValidINT32(SetupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not Valid");
             if (isValidInput)
             {
                 setupNumber_i = Convert.ToInt32(SetupNumber, 10);
