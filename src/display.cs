@@ -519,12 +519,15 @@ namespace DorviTec
         private delegate void DelegateForm1_label_TIME();
 
         /// <summary>
-        /// Invoke waits until the UI-thread update finishes, so display ticks never overlap.
+        /// Invoke waits until the UI-thread update finishes, so display ticks never overlap. Until
+        /// the label is on the window there is no thread to invoke on, and the tick waits for the
+        /// next pass.
         /// </summary>
         public void backgroundWorkerInForm1_tigerTools_A()
         {
             // assigns backgroundWorkerForm1_tigerTools_B() as an activity that must be done due to change within the background worker
-            label_TIME.Invoke(new DelegateForm1_label_TIME(backgroundWorkerForm1_tigerTools_B));                    
+            if (label_TIME.IsHandleCreated)
+                label_TIME.Invoke(new DelegateForm1_label_TIME(backgroundWorkerForm1_tigerTools_B));                    
         }
 
         public void backgroundWorkerForm1_tigerTools_B()
@@ -661,7 +664,8 @@ namespace DorviTec
         // background worker for updating check state and change in check state
         private void backgroundWorker_verifyUpdateItemCheckState_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // Polls every 400 ms for the life of the control.
+            // Polls every 400 ms for the life of the control, from the first pass that finds the
+            // list on the window.
             while (true)
             {
                 backgroundWorker_verifyUpdateItemCheckState_A();
@@ -673,7 +677,8 @@ namespace DorviTec
         public void backgroundWorker_verifyUpdateItemCheckState_A()
         {
             // assigns backgroundWorker_verifyUpdateItemCheckState_B() as an activity that must be done due to change within the background worker
-            checkedListBox1.Invoke(new Delegate_checkedListBox1(backgroundWorker_verifyUpdateItemCheckState_B));
+            if (checkedListBox1.IsHandleCreated)
+                checkedListBox1.Invoke(new Delegate_checkedListBox1(backgroundWorker_verifyUpdateItemCheckState_B));
         }
 
         public void backgroundWorker_verifyUpdateItemCheckState_B()

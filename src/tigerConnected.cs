@@ -194,11 +194,13 @@ namespace DorviTec
 
         /// <summary>
         /// Invoke blocks this worker until the UI thread has run the check, so passes never
-        /// overlap.
+        /// overlap. Until the button is on the window there is no thread to invoke on, and the
+        /// watch waits for the next pass.
         /// </summary>
         public void backgroundWorker__watchTigerUSBConnection() // background worker thread communicating to form 1
         {
-            button_connectToHardware.Invoke(new Delegate_button_connectToHardware_backgroundWorker_watchTigerUSBConnection(backgroundWorker__watchTigerUSBConnection_watch));
+            if (button_connectToHardware.IsHandleCreated)
+                button_connectToHardware.Invoke(new Delegate_button_connectToHardware_backgroundWorker_watchTigerUSBConnection(backgroundWorker__watchTigerUSBConnection_watch));
         }
 
         public void backgroundWorker__watchTigerUSBConnection_watch()
