@@ -123,7 +123,7 @@ namespace DorviTec
 
             QuestionsHaveBeenAsked_matchThisMosiFrame = false;
 
-            // The box is cleared again further down, so after init the match field is empty and
+            // The match field holds the requested frame after init; if that is empty or invalid,
             // the next validation offers to use the current MOSI.
             textBox_matchThisMOSIFrame.Text = MOSI_b2_To_Match;
 
@@ -136,7 +136,7 @@ namespace DorviTec
 
             textBox_lastMiso.Text = "";
             textBox_currentMiso.Text = "";
-            textBox_matchThisMOSIFrame.Text = "";
+            textBox_matchThisMOSIFrame.Text = MOSI_b2_To_Match;
             textBox_freezeParameters.Text = "";
             textBox_datalog_nonCompliance.Text = "";
 
@@ -285,13 +285,11 @@ namespace DorviTec
             #endregion
 
             #region convert base (if required)
-            // The conversion uses numberBitsInFrame, which is only assigned inside
-            // validateStartParammeters further down, so it holds the width from the previous call
-            // (0 on the very first call after construction).
+            // The conversion uses the frame width passed in with this frame.
             if (Base == 16)//convert to bin
             {
-                MOSI = Tools.StringBase16_Into_StringBase2(MOSI, numberBitsInFrame, true);
-                MISO = Tools.StringBase16_Into_StringBase2(MISO, numberBitsInFrame, true);
+                MOSI = Tools.StringBase16_Into_StringBase2(MOSI, NumBitsInBase2Frame, true);
+                MISO = Tools.StringBase16_Into_StringBase2(MISO, NumBitsInBase2Frame, true);
             }
             #endregion
 
