@@ -425,7 +425,7 @@ namespace DorviTec
             transmit[1] = Convert.ToByte(temp);//MSB delay
             transmit[2] = Convert.ToByte(temp2);//LSB delay
      
-            SendCommandsToTiger(0x62, ref USB_RxTx_OK);//sends set ADDA to queue to the Tiger.
+            SendCommandsToTiger(transmit, ref USB_RxTx_OK);//sends set ADDA to queue to the Tiger.
             
         }
 
