@@ -814,10 +814,12 @@ namespace DorviTec
             else if (BaseMISO == 2 && BaseMOSI == 16)
             {
                 bool isValid = true;
-                // The bit count for the hex-to-binary conversion is read from setup column 1, not
-                // from the column selected by setupNumber. With a different bit count in the
-                // chosen setup, the binary text would be padded to setup 1's length.
-                string NumBitsInStreamString = StorageData.SPI_CommunicationOptions[SPI_NUM_BITS_IN_STREAM, 1];
+                // The bit count for the hex-to-binary conversion is read from the setup column
+                // selected by setupNumber. An invalid setup was already reported by the transfer.
+                int setup = Tools.TestForValidINT32(setupNumber, 10, ref isValid);
+                if (!isValid || setup < 1 || setup > StorageData.get__maxNumberOfSetups())
+                    return "";
+                string NumBitsInStreamString = StorageData.SPI_CommunicationOptions[SPI_NUM_BITS_IN_STREAM, setup];
 
                 int NumBitsInStream = Tools.TestForValidINT32(NumBitsInStreamString, 10, ref isValid);
                 if (!isValid)
