@@ -932,14 +932,13 @@ namespace DorviTec
 		    
 			I2C_Command_Byte_8[0] = 0x66;
 
-		    // Desired BAUD needs 5 digits.. This functions accepts
-			// a number >0 but <100000
+		    // Desired BAUD needs 6 digits.. This functions accepts
+			// a number >0 but <1000000
 			string desiredBaud_Y; 
 		    desiredBaud_Y = DesiredBaudRate.ToString();
-		    // This pads to 5 digits, so the baud rate must be below 100000 or Substring shifts.
-		    // Byte 1 then holds the ten-thousands digit, even though the variable is named
-		    // digit100000_s.
-		    desiredBaud_Y = Tools.addZeros(desiredBaud_Y, 5, true); 
+		    // This pads to 6 digits, like the stored-setup path, so byte 1 holds the
+		    // hundred-thousands digit and the units digit is not sent.
+		    desiredBaud_Y = Tools.addZeros(desiredBaud_Y, 6, true); 
 			string digit100000_s = desiredBaud_Y.Substring(0,1); 
 			string digit10000_s = desiredBaud_Y.Substring(1,1);
 			string digit1000_s = desiredBaud_Y.Substring(2,1);
@@ -1140,10 +1139,9 @@ namespace DorviTec
                     return Error_string_array; 
                 }
 			   string ErrorString = "";
-			   // temp_[0] is parsed in base 10 here, while the other status bytes in this file are
-			   // read as base 16. A reply such as "7E" therefore throws rather than being masked,
-			   // so any change to the base also changes which of the flags below can be reached.
-			   int TangoRxMessages_int_ = Convert.ToInt32(temp_[0]);  
+			   // temp_[0] is parsed in base 16 here, like the other status bytes in this file.
+			   // A reply such as "7E" is therefore masked against the flags below.
+			   int TangoRxMessages_int_ = Convert.ToInt32(temp_[0], 16);  
 			   if((TangoRxMessages_int_ & 0x80) == 0x80)
 			     ErrorString += "ERROR TX_WORDOVERFLOW  "; 
 			   if((TangoRxMessages_int_ & 0x08) == 0x08)
@@ -1154,11 +1152,11 @@ namespace DorviTec
 			     ErrorString += "ERROR RX_BITOVERFLOW  ";
 			   RetMsg[0] = ErrorString ;   
 			    // The method returns after the first chunk whose status shows an error, so later
-			    // chunks are never sent. Both paths return the empty Error_string_array, which
-			    // means RetMsg is not passed back to the caller.
+			    // chunks are never sent. An error chunk returns RetMsg with the error text, while
+			    // a clean run returns the empty Error_string_array.
 			    if(ErrorString.Length > 0) 
 			    {
-				    return Error_string_array; 
+				    return RetMsg; 
 			    }
 			}
 			return Error_string_array; 
@@ -1195,7 +1193,7 @@ namespace DorviTec
 			int i = 0; 
 			int waitCounter = 0;
 			int TimeOut = TimeOut_in_ms; 
-			while(NumOfWordsExpected > NumOfWordsRx)
+			while(NumOfWordsExpected > i)
 			{
 			    I2C_Command_Byte_8[0] = 0x64;
 
@@ -1221,12 +1219,13 @@ namespace DorviTec
 				if(NumOfWordsRx == 0)
 				   Tools.timeDelay(1, "ms"); 
 				
+				if((i + NumOfWordsRx) * 2 > MemoryTransfer.Length)
+				    Array.Resize(ref MemoryTransfer, (i + NumOfWordsRx) * 2);
 				for(int j = 0; j < (NumOfWordsRx * 2); j++)
 				{ 
-				    // Each pass writes NumOfWordsRx*2 bytes starting at i, but i only advances by
-				    // NumOfWordsRx. Later passes therefore overwrite the second half of the
-				    // previous pass, and the buffer limit of 5000 entries bounds the total.
-				    MemoryTransfer[i + j] = RX_BYTES[ j ]; 
+				    // Each pass writes NumOfWordsRx*2 bytes starting at byte i*2, and i advances by
+				    // NumOfWordsRx words, so passes follow one another and the buffer grows as needed.
+				    MemoryTransfer[(i * 2) + j] = RX_BYTES[ j ]; 
 			    } 
 				i = i + NumOfWordsRx; 
 			    // TimeOut counts empty polls, not elapsed time. Each empty poll sleeps 1 ms, so
@@ -1247,7 +1246,7 @@ namespace DorviTec
 			     && (MemoryTransfer[62] == "80")
 			     && (MemoryTransfer[63] == "09"))
 			    {      
-			            TangoRxMessages_int = Convert.ToInt32(MemoryTransfer[2]); 
+			            TangoRxMessages_int = Convert.ToInt32(MemoryTransfer[2], 16); 
 			            TangoRxMessages_int_byte = Convert.ToByte(TangoRxMessages_int); 
 			            if((TangoRxMessages_int & 0x80) == 0x80)
 			                Error = Error + "ERROR TX_WORDOVERFLOW  "; 
