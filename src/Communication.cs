@@ -427,22 +427,33 @@ namespace DorviTec
 
         // USE THIS WRAPPER'S OVERLOADED METHOD CALL WHEN SENDING COMMANDS TO TIGER ( THIS WILL DEAL WITH DIFFERENT LOW LEVEL DRIVERS )
         //
+        private readonly object sendCommandsToTigerLock = new object();
+
         public byte[] SendCommandsToTiger(byte[] command, bool dummy, ref bool COM_OK)
         {
-            // Spins until the previous caller releases the flag. This is the only ordering between
-            // overlapping calls, and the wait blocks the calling thread.
-            while (USB_CommunicationIsInProgress) { }
-            USB_CommunicationIsInProgress = true;
+            byte[] result;
+            // The lock orders overlapping calls, and the wait blocks the calling thread. The flag
+            // below is still raised while a caller is inside.
+            lock (sendCommandsToTigerLock)
+            {
+                while (USB_CommunicationIsInProgress) { }
+                USB_CommunicationIsInProgress = true;
+                try
+                {
+                    // Also waits on the lower-level flag, which each driver path raises for the duration
+                    // of its own write and read.
+                    while (sendCommandsToTigerAcutalReadWriteIsInProgress) { }
 
-            // Also waits on the lower-level flag, which each driver path raises for the duration
-            // of its own write and read.
-            while (sendCommandsToTigerAcutalReadWriteIsInProgress) { }
-
-            byte[] result = sendCommandsToTigerActualReadWrite(command, ref COM_OK);
-
-            // The flag must be cleared on every return path, or the next caller spins forever. An
-            // exception in the call above would skip this line.
-            USB_CommunicationIsInProgress = false;
+                    result = sendCommandsToTigerActualReadWrite(command, ref COM_OK);
+                }
+                finally
+                {
+                    // The flags are cleared on every return path, including an exception in the
+                    // call above, so the next caller does not spin forever.
+                    sendCommandsToTigerAcutalReadWriteIsInProgress = false;
+                    USB_CommunicationIsInProgress = false;
+                }
+            }
             return result;                                    //returns 0x0D in successfull cases. ==> COMMUNICATION_OK               
         }
 
@@ -637,17 +648,17 @@ namespace DorviTec
 
             bool readCOM_OK = false;
             Int32 ActualNumberOfBytesRecieved = 0;
-            // COM_OK is set true here and not changed afterwards. The read status stays in the
-            // local readCOM_OK.
+            // COM_OK is set true here and later reflects the write and read status.
             COM_OK = true;
             if (!myDeviceDetected)
             {
                 myDeviceDetected = connect_HID();
             }
-            WriteHID(command);
+            bool writeCOM_OK = WriteHID(command);
             byte[] returnBytes;
           
             returnBytes = ReadHID(ref readCOM_OK, ref ActualNumberOfBytesRecieved);
+            COM_OK = writeCOM_OK && readCOM_OK;
 
             sendCommandsToTigerAcutalReadWriteIsInProgress = false;
 
@@ -656,9 +667,9 @@ namespace DorviTec
 
         private byte[] sendCommandsToUSBHardware_CDC(byte[] command, ref bool COM_OK)
         {
-            // Unlike the HID path, a setting of 0 is used as-is. The write below is attempted only
+            // As in the HID path, a setting of 0 falls back to 5. The write below is attempted only
             // while ErrorCount is at least 0.
-            ErrorCount = StorageData.MaximumNumberOfReocurringErrorMessages;
+            ErrorCount = StorageData.MaximumNumberOfReocurringErrorMessages == 0 ? 5 : StorageData.MaximumNumberOfReocurringErrorMessages;
 
             sendCommandsToTigerAcutalReadWriteIsInProgress = true;
 
@@ -1559,6 +1570,7 @@ namespace DorviTec
             {
                 // Each channel takes two consecutive reply bytes, high byte first. For example
                 // "01" + "2C" gives 0x012C = 300 counts.
+                if (2 * i + 1 >= ADCResults.Length) break;
                 string temp_0 = ADCResults[2 * i];
                 string temp_1 = ADCResults[2 * i + 1];
                 string temp_2 = temp_0 + temp_1; // adjust the order here according to the order in the ADCResults array below. Do not need to divide these 12-bits by 2 even though the Tiger hardware does this.
