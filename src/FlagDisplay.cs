@@ -192,10 +192,10 @@ namespace DorviTec
             }
 
             // Row 0 is a zero-height spacer row, so flag names start at row 1. This loop starts at
-            // 1 and stops before NUM_ROWS, so the last flag row (index NUM_ROWS) keeps the grid's
-            // default height.
+            // 1 and runs through NUM_ROWS, so every flag row, including the last (index NUM_ROWS),
+            // gets cellHeight.
             flagGrid.Rows[0].Height = 0;
-            for (int i = 1; i < NUM_ROWS; i++)
+            for (int i = 1; i <= NUM_ROWS; i++)
             {
                 flagGrid.Rows[i].Height = cellHeight;
             }
@@ -396,10 +396,10 @@ namespace DorviTec
             }
 
             // Row 0 is a zero-height spacer row, so flag names start at row 1. This loop starts at
-            // 1 and stops before NUM_ROWS, so the last flag row (index NUM_ROWS) keeps the grid's
-            // default height.
+            // 1 and runs through NUM_ROWS, so every flag row, including the last (index NUM_ROWS),
+            // gets cellHeight.
             flagGrid.Rows[0].Height = 0;
-            for (int i = 1; i < NUM_ROWS; i++)
+            for (int i = 1; i <= NUM_ROWS; i++)
             {
                 flagGrid.Rows[i].Height = cellHeight;
             }
