@@ -350,8 +350,8 @@ namespace DorviTec
 
                 double textBoxChipOscDivResult_in_HzCalc_d = 0;
                 if (labelChipOscDivResultUnits.Text == "Hz") { textBoxChipOscDivResult_in_HzCalc_d = (textBoxChipOscDivResult_d) * textBoxChipOscDivideByValue_d; }
-                if (labelChipOscDivResultUnits.Text == "kHz") { textBoxChipOscDivResult_in_HzCalc_d = (textBoxChipOscDivResult_d) * textBoxChipOscDivideByValue_d / 1000.0; }
-                if (labelChipOscDivResultUnits.Text == "MHz") { textBoxChipOscDivResult_in_HzCalc_d = (textBoxChipOscDivResult_d) * textBoxChipOscDivideByValue_d / 1000000.0; }
+                if (labelChipOscDivResultUnits.Text == "kHz") { textBoxChipOscDivResult_in_HzCalc_d = (textBoxChipOscDivResult_d) * textBoxChipOscDivideByValue_d * 1000.0; }
+                if (labelChipOscDivResultUnits.Text == "MHz") { textBoxChipOscDivResult_in_HzCalc_d = (textBoxChipOscDivResult_d) * textBoxChipOscDivideByValue_d * 1000000.0; }
 
                 // A value of exactly 1,000,000 matches none of these branches, so the source text
                 // is left unchanged.
