@@ -236,7 +236,7 @@ namespace DorviTec
             }
             catch
             {
-                ackNackTest[0] = "00";
+                ackNackTest = new string[] { "00" };
             }
             // "30" means ACK here too. Any other first reply is shown as NOT ACKNOWLAGE.
             if (ackNackTest[0] == "30")
@@ -323,7 +323,7 @@ namespace DorviTec
             }
             catch
             {
-                ackNackTest[0] = "00";
+                ackNackTest = new string[] { "00" };
             }
             if (ackNackTest[0] == "30")
             {
