@@ -485,9 +485,12 @@ namespace DorviTec
 
                 Int32 testVal = 0;
 
-                // A value out of range returns early, but if the text does not parse at all, the
-                // code goes on to the binary conversion with that text.
+                // Text that does not parse, or a value out of range, returns early.
                 ok = Tools.StringBase16_to_Int32(text, ref testVal);
+                if (!ok)
+                {
+                    return;
+                }
                 if (ok)
                 {
                     ok = Tools.TestForValidINT32(testVal, 0, 255, "");
@@ -742,6 +745,10 @@ namespace DorviTec
                 Int32 testVal = 0;
 
                 ok = Tools.StringBase16_to_Int32(text, ref testVal);
+                if (!ok)
+                {
+                    return;
+                }
                 if (ok)
                 {
                     ok = Tools.TestForValidINT32(testVal, 0, 255, "");
@@ -988,6 +995,10 @@ namespace DorviTec
                 Int32 testVal = 0;
 
                 ok = Tools.StringBase16_to_Int32(text, ref testVal);
+                if (!ok)
+                {
+                    return;
+                }
                 if (ok)
                 {
                     ok = Tools.TestForValidINT32(testVal, 0, 255, "");
