@@ -170,8 +170,7 @@ namespace DorviTec //just a temp Space
         /// <summary>
         /// Called once per measurement: the caller passes the value it just tried and what it
         /// measured, then tries NextValueToTry. State lives in the fields between calls, so one
-        /// instance serves one search at a time; every finishing branch resets it except the early
-        /// boundary returns of the two "asClose" modes.
+        /// instance serves one search at a time; every finishing branch resets it.
         /// </summary>
         public int[,] binarySearch(int SmallestPossibleSearchValue, int LargestPossibleSearchValue, bool largerTryValuesResultinLargerMeasuredValues, int MaximumNumberOfLoops, string __asCloseButLessThanTarget___asCloseButMoreThanTarget___equalToTarget__closestToTarget, int searchTargetValue, int ValueTried, int MeasureedResultValue, ref bool searchSucessful, ref bool SearchNotDone, ref int NextValueToTry){
 			//hints on using internal loop counters. ALWAYS set it to zero =0 for true use. When it returns false somewhere get rid of and reset back to zero.
@@ -237,6 +236,7 @@ namespace DorviTec //just a temp Space
 					int[,] rtn = new int[1,2];
 					rtn[0,0]= ValueTried;
 					rtn[0,1]= MeasureedResultValue;
+					binSearchResetVariables(LargestPossibleSearchValue, SmallestPossibleSearchValue);
 					return rtn;			
 				}else if((ValueTried==SmallestPossibleSearchValue && MeasureedResultValue < searchTargetValue)&&(!largerTryValuesResultinLargerMeasuredValues)){
 					binSearchRunOnceMore = false;
@@ -245,6 +245,7 @@ namespace DorviTec //just a temp Space
 					int[,] rtn = new int[1,2];
 					rtn[0,0]= ValueTried;
 					rtn[0,1]= MeasureedResultValue;
+					binSearchResetVariables(LargestPossibleSearchValue, SmallestPossibleSearchValue);
 					return rtn;			
 				}
 
@@ -277,21 +278,23 @@ namespace DorviTec //just a temp Space
 				//Comparison logic as follows:
 				//Condition C-Forth: if value is > MUST be < searchTargetValue(targetValue). also quit if : ValueTried(i.e lastValue)== LargestPossibleSearchValue && MeasureedResultValue < searchTargetValue && largerTryValuesResultinLargerMeasuredValues
 				//Condition C-Second: if value is < MUST be < searchTargetValue(targetValue). also quit if : ValueTried(i.e lastValue)== SmallestPossibleSearchValue && MeasureedResultValue < searchTargetValue && !largerTryValuesResultinLargerMeasuredValues
-				if((ValueTried==LargestPossibleSearchValue && MeasureedResultValue > searchTargetValue)&&(largerTryValuesResultinLargerMeasuredValues)){
+				if((ValueTried==LargestPossibleSearchValue && MeasureedResultValue < searchTargetValue)&&(largerTryValuesResultinLargerMeasuredValues)){
 					binSearchRunOnceMore = false;
 					SearchNotDone=false;
                     searchSucessful = true;
 					int[,] rtn = new int[1,2];
 					rtn[0,0]= ValueTried;
 					rtn[0,1]= MeasureedResultValue;
+					binSearchResetVariables(LargestPossibleSearchValue, SmallestPossibleSearchValue);
 					return rtn;			
-				}else if((ValueTried==SmallestPossibleSearchValue && MeasureedResultValue > searchTargetValue)&&(!largerTryValuesResultinLargerMeasuredValues)){
+				}else if((ValueTried==SmallestPossibleSearchValue && MeasureedResultValue < searchTargetValue)&&(!largerTryValuesResultinLargerMeasuredValues)){
 					binSearchRunOnceMore = false;
 					SearchNotDone=false;
                     searchSucessful = true;
 					int[,] rtn = new int[1,2];
 					rtn[0,0]= ValueTried;
 					rtn[0,1]= MeasureedResultValue;
+					binSearchResetVariables(LargestPossibleSearchValue, SmallestPossibleSearchValue);
 					return rtn;			
 				}
 				if(binSearchRunOnceMore){
