@@ -323,7 +323,7 @@ namespace DorviTec
                 arrayList[i] = checkedListBox1.Items[i].ToString();
             }            
             // search the checklistbox for the desired items index
-            int desiredIndex = 0;
+            int desiredIndex = -1;
             for (int i = 0; (i < checkedListBox1.Items.Count); i++)
             {
                 if (arrayList[i] == item)
@@ -642,17 +642,22 @@ namespace DorviTec
 
             }
 
-            // The list comes from the current culture, so which format sits at position 106, and
-            // whether the list is that long, depend on that culture.
-            string[] a = DateTime.Now.GetDateTimeFormats();
-            label_TIME.Text = "TIME:  " + a[106];
+            // The first short time pattern of the current culture is shown.
+            string[] a = DateTime.Now.GetDateTimeFormats('t');
+            label_TIME.Text = "TIME:  " + a[0];
+
+            // A click still waiting for the 400 ms tick is stored before the box follows the status.
+            if (NeedToNotifyACheckedChangedOccured)
+            {
+                return;
+            }
 
             // is the forced shutdown of DUT active
-            if ((isValueChecked("POWER-DOWN TIGER WITH CHIP POWER SUPPLY AUTOMATICALLY") == false) && (StorageData.get_powerdownStatus() == "MANUAL"))
+            if ((isValueChecked("POWER-DOWN TIGER WITH CHIP POWER SUPPLY AUTOMATICALLY") == true) && (StorageData.get_powerdownStatus() == "MANUAL"))
             {
                 CheckUncheckValue("POWER-DOWN TIGER WITH CHIP POWER SUPPLY AUTOMATICALLY", false);
             }
-            else if ((isValueChecked("POWER-DOWN TIGER WITH CHIP POWER SUPPLY AUTOMATICALLY") == true ) && (StorageData.get_powerdownStatus() != "MANUAL"))
+            else if ((isValueChecked("POWER-DOWN TIGER WITH CHIP POWER SUPPLY AUTOMATICALLY") == false) && (StorageData.get_powerdownStatus() != "MANUAL"))
             {
                 CheckUncheckValue("POWER-DOWN TIGER WITH CHIP POWER SUPPLY AUTOMATICALLY", true);                
             }

@@ -274,7 +274,7 @@ namespace DorviTec.Tests
             Assert.Equal("DAC: V = 1250.000", row(6));
             Assert.Equal("PWR-3V = 3.30 V", row(7));
             Assert.Equal("PWR-5V = 5.00 V", row(8));
-            string[] now = { DateTime.Now.GetDateTimeFormats()[106], DateTime.Now.AddSeconds(-3).GetDateTimeFormats()[106] };
+            string[] now = { DateTime.Now.GetDateTimeFormats('t')[0], DateTime.Now.AddSeconds(-3).GetDateTimeFormats('t')[0] };
             Assert.Contains(App.Run(() => clock.Text), now.Select(t => "TIME:  " + t));
 
             // The DAC row follows the DAC; the power label follows the board on the bus.
@@ -315,6 +315,11 @@ namespace DorviTec.Tests
             Board.PowerDownPinVolts = 3.3;
             Assert.True(App.WaitFor(() => !Board.PoweredDown && dut.Text == "DUT POWERED" && project.Enabled));
             App.Run(() => ClickOption(AUTO));
+            Assert.True(App.WaitFor(() => !panel.isValueChecked(AUTO) && dut.Text == "MANUAL"));
+            // set elsewhere, the stored setting is followed by the option
+            App.Run(() => StorageData.set_powerdownFunction(true));
+            Assert.True(App.WaitFor(() => panel.isValueChecked(AUTO) && dut.Text == "DUT POWERED"));
+            App.Run(() => StorageData.set_powerdownFunction(false));
             Assert.True(App.WaitFor(() => !panel.isValueChecked(AUTO) && dut.Text == "MANUAL"));
 
             App.Run(() => ClickOption("SNOOP"));
