@@ -172,6 +172,18 @@ namespace DorviTec
             }
 
         }
+
+        /// <summary>
+        /// Returns the range value as a 1-based two-dimensional array, wrapping a single-cell value.
+        /// </summary>
+        private static object[,] _toCellArray(object value)
+        {
+            object[,] cells = value as object[,];
+            if (cells != null) return cells;
+            cells = (object[,])Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
+            cells[1, 1] = value;
+            return cells;
+        }
         #endregion
 
 
@@ -529,7 +541,7 @@ namespace DorviTec
 
             // Excel returns a 1-based two-dimensional array, so the upper bounds below equal the
             // row and column counts.
-            object[,] a = (object[,])oRANGE.get_Value(System.Reflection.Missing.Value);
+            object[,] a = _toCellArray(oRANGE.get_Value(System.Reflection.Missing.Value));
 
             //----CONVERT TO A STRING ARRAY----
             int iIUB = a.GetUpperBound(0);
@@ -547,7 +559,7 @@ namespace DorviTec
                 {
                     // Each cell is followed by a column marker and each row by a row marker.
                     // Example for a 1x2 block: "5_nextcol_6_nextcol__nextrow_".
-                    arrStr = arrStr + a[i, j].ToString() + STRnextcol;
+                    arrStr = arrStr + System.Convert.ToString(a[i, j]) + STRnextcol;
                 }
                 arrStr = arrStr + STRnextrow;
             }
@@ -640,12 +652,13 @@ namespace DorviTec
 
             object retVal;
 
-            // The two integers are handed to get_Range as its two arguments. The conversion that
+            // The two integers are turned into a cell address for get_Range. The conversion that
             // follows is the same as in the address-string overload.
-            oRANGE = curWorkSheet.get_Range(topLeftRowIndex, topLeftColumnIndex);
-            retVal = curWorkSheet.get_Range(topLeftRowIndex, topLeftColumnIndex).Cells.Value2;
+            string cellLocation = _getExcelCoordinatesFromIndex(topLeftRowIndex, topLeftColumnIndex, false, "");
+            oRANGE = curWorkSheet.get_Range(cellLocation, cellLocation);
+            retVal = curWorkSheet.get_Range(cellLocation, cellLocation).Cells.Value2;
 
-            object[,] a = (object[,])oRANGE.get_Value(System.Reflection.Missing.Value);
+            object[,] a = _toCellArray(oRANGE.get_Value(System.Reflection.Missing.Value));
 
             //----CONVERT TO A STRING ARRAY----
             int iIUB = a.GetUpperBound(0);
@@ -661,7 +674,7 @@ namespace DorviTec
                 {
                     // Same marker scheme as the address overload: the marker lengths must stay
                     // equal for the row cut below to work.
-                    arrStr = arrStr + a[i, j].ToString() + STRnextcol;
+                    arrStr = arrStr + System.Convert.ToString(a[i, j]) + STRnextcol;
                 }
                 arrStr = arrStr + STRnextrow;
             }
@@ -739,7 +752,7 @@ namespace DorviTec
             // The range argument hides the class field of the same name, so reading here does not
             // change the stored range. The sheet name and 0-based flag are not used by this
             // overload.
-            object[,] cellValues = (object[,])oRANGE.get_Value(System.Reflection.Missing.Value);
+            object[,] cellValues = _toCellArray(oRANGE.get_Value(System.Reflection.Missing.Value));
 
             int numOfRows = cellValues.GetUpperBound(0);
             int numOfCols = cellValues.GetUpperBound(1);
@@ -751,7 +764,7 @@ namespace DorviTec
             for (int row = 1; row <= numOfRows; row++)
             {
                 for (int col = 1; col <= numOfCols; col++)
-                    joinedCells = joinedCells + cellValues[row, col].ToString() + STRnextcol;
+                    joinedCells = joinedCells + System.Convert.ToString(cellValues[row, col]) + STRnextcol;
                 joinedCells = joinedCells + STRnextrow;
             }
 
@@ -1125,16 +1138,16 @@ namespace DorviTec
             string ArgHorz_ArgVertical = "";
             string AnswerHorz_AnswerVertical = "";
 
-            // Direction is decided by the first character only. "A1" to "A5" share "A", so the
-            // arguments run vertically. Anything else, including "AA1" to "AB1" (both start with
-            // "A"), is judged by that first letter alone.
-            if (argumentLocStart.Substring(0, 1) == argumentLocEnd.Substring(0, 1))
+            // Direction is decided by the column index. "A1" to "A5" share a column, so the
+            // arguments run vertically. Different columns, such as "AA1" to "AB1", run
+            // horizontally.
+            if (GetExcelColumnIndexNumberFromCellCoordinates(argumentLocStart, false) == GetExcelColumnIndexNumberFromCellCoordinates(argumentLocEnd, false))
                 ArgHorz_ArgVertical = "ArgVertical";
             else
                 ArgHorz_ArgVertical = "ArgHorz";
 
 
-            if (answerLocStart.Substring(0, 1) == answerLocEnd.Substring(0, 1))
+            if (GetExcelColumnIndexNumberFromCellCoordinates(answerLocStart, false) == GetExcelColumnIndexNumberFromCellCoordinates(answerLocEnd, false))
                 AnswerHorz_AnswerVertical = "AnswerVertical";
             else
                 AnswerHorz_AnswerVertical = "AnswerHorz";
@@ -1330,14 +1343,13 @@ namespace DorviTec
         {
             try
             {
-                // Any exception while closing is swallowed, so a failed save gives no signal to
-                // the caller.
+                // Any exception while closing is reported, so a failed save is signalled.
                 oWB.Close(saveFile, filename, false);
             }
 
             catch
             {
-
+                ErrorQueue.ErrorHandler("ERROR: _closeWorkBook(). The workbook could not be closed or saved.", true);
             }
         }
 
@@ -1580,12 +1592,13 @@ namespace DorviTec
             string cellCoordinateString = cellCoordinate.Substring(0, numOfStr);
             string cellCoordinateNumber = cellCoordinate.Substring(numOfStr, numOfNum);
 
+                        cellCoordinateString = cellCoordinateString.ToUpperInvariant();
                         string STRcurColName = "";
                         int curColIndex = 1;
                         // Linear search: column names are generated from 1 upward until one equals
                         // the letters taken from the address. Example: "AB" stops after index 28
                         // has been produced, so the cost grows with the column number.
-                        while (STRcurColName != cellCoordinateString)
+                        while (STRcurColName != cellCoordinateString && curColIndex <= 16384)
                         {
                             STRcurColName = GetExcelColumnNameFromColumnIndexNumber(curColIndex, startAt_00_Not_11);
                             curColIndex++;
@@ -1594,8 +1607,9 @@ namespace DorviTec
                         // here. When the address has no letters, the loop never runs (the empty
                         // start value already matches) and this leaves 0.
                         curColIndex--; //remove the last *curColIndex++*
+                        if (STRcurColName != cellCoordinateString) curColIndex = 0;
 
-            // A result of 0 only happens when the address carried no column letters.
+            // A result of 0 means the address carried no column letters, or letters that name no column.
             if (curColIndex == 0) ErrorQueue.ErrorHandler("ERROR: GetExcelColumnIndexNumberFromCellCoordinates(). Invalid result.", true);
 
             if (startAt_00_Not_11)  curColIndex--; 
