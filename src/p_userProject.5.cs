@@ -653,8 +653,13 @@ namespace DorviTec
 						string DorviTecddrOPT_DEV_RAM_b16 = Tools.int32_Into_stringBase16(DorviTecddrOPT_DEV_RAM_int32 - 8192);
 						rData = proj__USSC_Read_DEV_RAM(DorviTecddrOPT_DEV_RAM_b16, "00");
 					}
-					else
+					else if (checkBox_ProgramOTPMemoryAlso.Checked == true)
 						rData = proj__USSC_Read_OTP(DorviTecddrOPT_BUFFER_b16, "00");
+					else
+					{
+						progressBar__progressBar_form1__UPDATE(Address_data_b16.GetLength(0));
+						continue;
+					}
 					OTP_dataAsReadBack = rData;
 					var stringLength = OTP_dataAsReadBack.Length;
 					// Pads a one-character read-back to two, e.g. "5" becomes "05", before the

@@ -311,6 +311,8 @@ namespace DorviTec.Tests
                 ClickNoBox("Check_OTP_stat");
                 Assert.Equal("PROGRAMMED\nto jump to\nDEVRAM", App.Run(() => Control<Label>("OTP_Stat_label").Text));
 
+                // The OTP is left as it is and not verified when it is not programmed too.
+                ClearRegs(OTP);
                 ShowTab("tabPage7");
                 App.Run(() =>
                 {
