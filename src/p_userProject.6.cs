@@ -483,8 +483,8 @@ namespace DorviTec
          private void Monitor_run()
          {
              // The sheet stays null when export is off. Monitor_getData uses it only when the
-             // export box is checked, so checking that box in the middle of a run would use the
-             // null sheet.
+             // export box is checked and the sheet exists, so checking that box in the middle of
+             // a run does not export that run.
              Excel._Worksheet oSheet = null;
 
              Monitor_NumberLoops_done = 0;
@@ -565,7 +565,7 @@ namespace DorviTec
             // chart series n % 6.
             Monitor_NumberLoops_done++;
 
-            if (this.MonitorExportDataCheck.Checked)
+            if (this.MonitorExportDataCheck.Checked && oSheet != null)
             {
                 oSheet.Cells[1, (Monitor_NumberLoops_done + 1)] = String.Concat("Datapath Data", Convert.ToString(Monitor_NumberLoops_done));
                 Excel.Range range = oSheet.get_Range(oSheet.Cells[1, Monitor_NumberLoops_done], oSheet.Cells[1, (Monitor_NumberLoops_done)]);
@@ -609,7 +609,7 @@ namespace DorviTec
 
                 Monitor_Chart.Update();
 
-                if (this.MonitorExportDataCheck.Checked)
+                if (this.MonitorExportDataCheck.Checked && oSheet != null)
                 {
                     oSheet.Cells[(i + 2), (Monitor_NumberLoops_done + 1)] = valueFromEvalBoard;
                 }
