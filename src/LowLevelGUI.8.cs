@@ -30,10 +30,10 @@ namespace DorviTec
                 int dat1 = 0;
 
                 ok = Tools.StringBase16_to_Int32(s1, ref dat1);
+                if (!ok) return;
                 if (ok)
                 {
-                    // A parse failure does not stop the method here. Only a parsed value outside
-                    // 0..255 returns early.
+                    // Text that does not parse, or a parsed value outside 0..255, returns early.
                     ok = Tools.TestForValidINT32(dat1, 0, 255, "");
                     if (!ok) return;
                 }
