@@ -1,6 +1,7 @@
 // Stand-in for Microsoft Excel automation (Microsoft.Office.Interop.Excel), which no package
 // registry serves and no machine here has. It holds only the types and members that the project
-// panel calls (the FIFO export in p_userProject.4.cs and the monitor export in p_userProject.6.cs).
+// panel calls (the FIFO export in p_userProject.TabButtons.cs and the monitor export in
+// p_userProject.UsscMonitor.cs).
 // It keeps the cell values it is given in a text file: each value, as it is set, becomes one line
 // "<cell>\t<value>" (e.g. "B2\t4660") of DorviTec_Excel.txt in the temp folder
 // (Path.GetTempPath()), and each chart one line "Chart\t<type>\t<source range>". Every new
