@@ -703,14 +703,14 @@ namespace DorviTec
             this.groupBox_gpioTab_DVMLoopSleepTime.Controls.Add(this.textBox_GPIOTab_DVMLoopSleepTime_ms);
             this.groupBox_gpioTab_DVMLoopSleepTime.Location = new System.Drawing.Point(569, 468);
             this.groupBox_gpioTab_DVMLoopSleepTime.Name = "groupBox_gpioTab_DVMLoopSleepTime";
-            this.groupBox_gpioTab_DVMLoopSleepTime.Size = new System.Drawing.Size(152, uart_Strip_RX_Bit9);
+            this.groupBox_gpioTab_DVMLoopSleepTime.Size = new System.Drawing.Size(152, 47);
             this.groupBox_gpioTab_DVMLoopSleepTime.TabIndex = 248;
             this.groupBox_gpioTab_DVMLoopSleepTime.TabStop = false;
             this.groupBox_gpioTab_DVMLoopSleepTime.Text = "DVM LOOP TIME (ms)";
             // 
             // textBox_GPIOTab_DVMLoopSleepTime_ms
             // 
-            this.textBox_GPIOTab_DVMLoopSleepTime_ms.Location = new System.Drawing.Point(uart_autoAddTXparity, 19);
+            this.textBox_GPIOTab_DVMLoopSleepTime_ms.Location = new System.Drawing.Point(48, 19);
             this.textBox_GPIOTab_DVMLoopSleepTime_ms.Name = "textBox_GPIOTab_DVMLoopSleepTime_ms";
             this.textBox_GPIOTab_DVMLoopSleepTime_ms.Size = new System.Drawing.Size(39, 20);
             this.textBox_GPIOTab_DVMLoopSleepTime_ms.TabIndex = 0;

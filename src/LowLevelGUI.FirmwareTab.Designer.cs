@@ -67,7 +67,7 @@ namespace DorviTec
             this.label_firmware_IN.Location = new System.Drawing.Point(158, 87);
             this.label_firmware_IN.Name = "label_firmware_IN";
             this.label_firmware_IN.Size = new System.Drawing.Size(18, 13);
-            this.label_firmware_IN.TabIndex = uart_parity_TX_bit9;
+            this.label_firmware_IN.TabIndex = 40;
             this.label_firmware_IN.Text = "IN";
             // 
             // label_firmware_tx
@@ -86,7 +86,7 @@ namespace DorviTec
             this.textBox_firmware_direct_index.Name = "textBox_firmware_direct_index";
             this.textBox_firmware_direct_index.ReadOnly = true;
             this.textBox_firmware_direct_index.ScrollBars = ScrollBars.Vertical;
-            this.textBox_firmware_direct_index.Size = new System.Drawing.Size(uart_testParity, 433);
+            this.textBox_firmware_direct_index.Size = new System.Drawing.Size(46, 433);
             this.textBox_firmware_direct_index.TabIndex = 38;
             // 
             // textBox_firmware_direct_RX
@@ -95,7 +95,7 @@ namespace DorviTec
             this.textBox_firmware_direct_RX.Multiline = true;
             this.textBox_firmware_direct_RX.Name = "textBox_firmware_direct_RX";
             this.textBox_firmware_direct_RX.ScrollBars = ScrollBars.Vertical;
-            this.textBox_firmware_direct_RX.Size = new System.Drawing.Size(uart_autoAddTXparity, 433);
+            this.textBox_firmware_direct_RX.Size = new System.Drawing.Size(48, 433);
             this.textBox_firmware_direct_RX.TabIndex = 37;
             // 
             // textBox_firmware_direct_TX
@@ -109,7 +109,7 @@ namespace DorviTec
             // 
             // button_firmware_sendCommandsDirectly
             // 
-            this.button_firmware_sendCommandsDirectly.Location = new System.Drawing.Point(36, uart_haltProgramOnParityError);
+            this.button_firmware_sendCommandsDirectly.Location = new System.Drawing.Point(36, 50);
             this.button_firmware_sendCommandsDirectly.Name = "button_firmware_sendCommandsDirectly";
             this.button_firmware_sendCommandsDirectly.Size = new System.Drawing.Size(157, 23);
             this.button_firmware_sendCommandsDirectly.TabIndex = 35;

@@ -53,7 +53,7 @@ namespace DorviTec
             this.textBoxPowerDownGPIOsAtDVM.BackColor = System.Drawing.SystemColors.Control;
             this.textBoxPowerDownGPIOsAtDVM.Location = new System.Drawing.Point(695, 21);
             this.textBoxPowerDownGPIOsAtDVM.Name = "textBoxPowerDownGPIOsAtDVM";
-            this.textBoxPowerDownGPIOsAtDVM.Size = new System.Drawing.Size(uart_config3_b2_, 20);
+            this.textBoxPowerDownGPIOsAtDVM.Size = new System.Drawing.Size(29, 20);
             this.textBoxPowerDownGPIOsAtDVM.TabIndex = 144;
             this.textBoxPowerDownGPIOsAtDVM.Text = "0.5";
             this.textBoxPowerDownGPIOsAtDVM.TextChanged += new System.EventHandler(this.radioButton_PWR_DWN_CheckedChanged);
@@ -645,7 +645,7 @@ namespace DorviTec
             this.groupBox2.Controls.Add(this.textBoxPIC_Osc);
             this.groupBox2.Controls.Add(this.label7);
             this.groupBox2.Controls.Add(this.checkBoxPicOscEnabled);
-            this.groupBox2.Location = new System.Drawing.Point(uart_parity_RX_EvenOdd, 208);
+            this.groupBox2.Location = new System.Drawing.Point(45, 208);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(848, 141);
             this.groupBox2.TabIndex = 11;
@@ -667,7 +667,7 @@ namespace DorviTec
             // radioButtonIO_PIC_ON
             // 
             this.radioButtonIO_PIC_ON.AutoSize = true;
-            this.radioButtonIO_PIC_ON.Location = new System.Drawing.Point(7, uart_haltProgramOnParityError);
+            this.radioButtonIO_PIC_ON.Location = new System.Drawing.Point(7, 50);
             this.radioButtonIO_PIC_ON.Name = "radioButtonIO_PIC_ON";
             this.radioButtonIO_PIC_ON.Size = new System.Drawing.Size(35, 13);
             this.radioButtonIO_PIC_ON.TabIndex = 103;
@@ -731,7 +731,7 @@ namespace DorviTec
             this.checkBoxPicOscEnabled.Location = new System.Drawing.Point(369, 37);
             this.checkBoxPicOscEnabled.Name = "checkBoxPicOscEnabled";
             this.checkBoxPicOscEnabled.Size = new System.Drawing.Size(76, 17);
-            this.checkBoxPicOscEnabled.TabIndex = uart_config3_b2_;
+            this.checkBoxPicOscEnabled.TabIndex = 29;
             this.checkBoxPicOscEnabled.Text = "ENABLED";
             this.checkBoxPicOscEnabled.UseVisualStyleBackColor = true;
             this.checkBoxPicOscEnabled.CheckedChanged += new System.EventHandler(this.checkBoxPicOscEnabled_CheckedChanged);
@@ -753,7 +753,7 @@ namespace DorviTec
             this.groupBoxOsc.Controls.Add(this.radioButtonMhz);
             this.groupBoxOsc.Controls.Add(this.radioButtonKhz);
             this.groupBoxOsc.Controls.Add(this.textBoxChip_Osc);
-            this.groupBoxOsc.Location = new System.Drawing.Point(uart_parity_RX_EvenOdd, uart_parity_RX_EvenOdd);
+            this.groupBoxOsc.Location = new System.Drawing.Point(45, 45);
             this.groupBoxOsc.Name = "groupBoxOsc";
             this.groupBoxOsc.Size = new System.Drawing.Size(848, 142);
             this.groupBoxOsc.TabIndex = 10;
@@ -814,7 +814,7 @@ namespace DorviTec
             this.textBoxChipOscDivResult.Location = new System.Drawing.Point(568, 88);
             this.textBoxChipOscDivResult.Name = "textBoxChipOscDivResult";
             this.textBoxChipOscDivResult.Size = new System.Drawing.Size(30, 13);
-            this.textBoxChipOscDivResult.TabIndex = uart_parity_RX_bit9;
+            this.textBoxChipOscDivResult.TabIndex = 44;
             this.textBoxChipOscDivResult.Text = "1.000";
             this.textBoxChipOscDivResult.TextChanged += new System.EventHandler(this.textBoxChipOscDivResult_TextChanged);
             // 
@@ -846,7 +846,7 @@ namespace DorviTec
             // radioButtonIO_CHIP_OSC_ON
             // 
             this.radioButtonIO_CHIP_OSC_ON.AutoSize = true;
-            this.radioButtonIO_CHIP_OSC_ON.Location = new System.Drawing.Point(7, uart_haltProgramOnParityError);
+            this.radioButtonIO_CHIP_OSC_ON.Location = new System.Drawing.Point(7, 50);
             this.radioButtonIO_CHIP_OSC_ON.Name = "radioButtonIO_CHIP_OSC_ON";
             this.radioButtonIO_CHIP_OSC_ON.Size = new System.Drawing.Size(35, 13);
             this.radioButtonIO_CHIP_OSC_ON.TabIndex = 103;
@@ -860,7 +860,7 @@ namespace DorviTec
             this.radioButtonIO_CHIP_OSC_LOW.AutoSize = true;
             this.radioButtonIO_CHIP_OSC_LOW.Location = new System.Drawing.Point(7, 31);
             this.radioButtonIO_CHIP_OSC_LOW.Name = "radioButtonIO_CHIP_OSC_LOW";
-            this.radioButtonIO_CHIP_OSC_LOW.Size = new System.Drawing.Size(uart_parity_TX_EvenOdd, 13);
+            this.radioButtonIO_CHIP_OSC_LOW.Size = new System.Drawing.Size(41, 13);
             this.radioButtonIO_CHIP_OSC_LOW.TabIndex = 0;
             this.radioButtonIO_CHIP_OSC_LOW.TabStop = true;
             this.radioButtonIO_CHIP_OSC_LOW.Text = "LOW";
@@ -873,7 +873,7 @@ namespace DorviTec
             this.labelChipOscDivResultUnits.Location = new System.Drawing.Point(621, 88);
             this.labelChipOscDivResultUnits.Name = "labelChipOscDivResultUnits";
             this.labelChipOscDivResultUnits.Size = new System.Drawing.Size(26, 13);
-            this.labelChipOscDivResultUnits.TabIndex = uart_waitTimeMax_ms;
+            this.labelChipOscDivResultUnits.TabIndex = 43;
             this.labelChipOscDivResultUnits.Text = "kHz";
             // 
             // labelChipOscDivUnits1
@@ -882,7 +882,7 @@ namespace DorviTec
             this.labelChipOscDivUnits1.Location = new System.Drawing.Point(509, 68);
             this.labelChipOscDivUnits1.Name = "labelChipOscDivUnits1";
             this.labelChipOscDivUnits1.Size = new System.Drawing.Size(26, 13);
-            this.labelChipOscDivUnits1.TabIndex = uart_waitForTX_emptyQueue;
+            this.labelChipOscDivUnits1.TabIndex = 42;
             this.labelChipOscDivUnits1.Text = "kHz";
             // 
             // textBoxChipOscFreq
@@ -892,7 +892,7 @@ namespace DorviTec
             this.textBoxChipOscFreq.Location = new System.Drawing.Point(461, 68);
             this.textBoxChipOscFreq.Name = "textBoxChipOscFreq";
             this.textBoxChipOscFreq.Size = new System.Drawing.Size(30, 13);
-            this.textBoxChipOscFreq.TabIndex = uart_parity_TX_EvenOdd;
+            this.textBoxChipOscFreq.TabIndex = 41;
             this.textBoxChipOscFreq.Text = "1.000";
             // 
             // labelChipOscEqualsSign
@@ -902,7 +902,7 @@ namespace DorviTec
             this.labelChipOscEqualsSign.Location = new System.Drawing.Point(541, 84);
             this.labelChipOscEqualsSign.Name = "labelChipOscEqualsSign";
             this.labelChipOscEqualsSign.Size = new System.Drawing.Size(21, 24);
-            this.labelChipOscEqualsSign.TabIndex = uart_parity_TX_bit9;
+            this.labelChipOscEqualsSign.TabIndex = 40;
             this.labelChipOscEqualsSign.Text = "=";
             // 
             // textBoxChipOscDivideByValue
@@ -929,7 +929,7 @@ namespace DorviTec
             // checkBoxChipOscDivider
             // 
             this.checkBoxChipOscDivider.AutoSize = true;
-            this.checkBoxChipOscDivider.Location = new System.Drawing.Point(461, uart_config3_b3_);
+            this.checkBoxChipOscDivider.Location = new System.Drawing.Point(461, 28);
             this.checkBoxChipOscDivider.Name = "checkBoxChipOscDivider";
             this.checkBoxChipOscDivider.Size = new System.Drawing.Size(168, 17);
             this.checkBoxChipOscDivider.TabIndex = 35;
@@ -940,7 +940,7 @@ namespace DorviTec
             // radioButtonHz
             // 
             this.radioButtonHz.AutoSize = true;
-            this.radioButtonHz.Location = new System.Drawing.Point(231, uart_parity_TX_bit9);
+            this.radioButtonHz.Location = new System.Drawing.Point(231, 40);
             this.radioButtonHz.Name = "radioButtonHz";
             this.radioButtonHz.Size = new System.Drawing.Size(38, 17);
             this.radioButtonHz.TabIndex = 33;
@@ -963,7 +963,7 @@ namespace DorviTec
             this.radioButtonMhz.AutoSize = true;
             this.radioButtonMhz.Location = new System.Drawing.Point(231, 84);
             this.radioButtonMhz.Name = "radioButtonMhz";
-            this.radioButtonMhz.Size = new System.Drawing.Size(uart_Strip_RX_Bit9, 17);
+            this.radioButtonMhz.Size = new System.Drawing.Size(47, 17);
             this.radioButtonMhz.TabIndex = 5;
             this.radioButtonMhz.TabStop = true;
             this.radioButtonMhz.Text = "MHz";
@@ -975,7 +975,7 @@ namespace DorviTec
             this.radioButtonKhz.AutoSize = true;
             this.radioButtonKhz.Location = new System.Drawing.Point(231, 61);
             this.radioButtonKhz.Name = "radioButtonKhz";
-            this.radioButtonKhz.Size = new System.Drawing.Size(uart_parity_RX_bit9, 17);
+            this.radioButtonKhz.Size = new System.Drawing.Size(44, 17);
             this.radioButtonKhz.TabIndex = 4;
             this.radioButtonKhz.TabStop = true;
             this.radioButtonKhz.Text = "kHz";
@@ -1017,7 +1017,7 @@ namespace DorviTec
             // 
             // textBoxDACVoltage_V
             // 
-            this.textBoxDACVoltage_V.Location = new System.Drawing.Point(uart_testParity, 110);
+            this.textBoxDACVoltage_V.Location = new System.Drawing.Point(46, 110);
             this.textBoxDACVoltage_V.Name = "textBoxDACVoltage_V";
             this.textBoxDACVoltage_V.Size = new System.Drawing.Size(51, 20);
             this.textBoxDACVoltage_V.TabIndex = 6;
@@ -1038,7 +1038,7 @@ namespace DorviTec
             this.groupBoxDAC_PWR_DWN.Controls.Add(this.radioButtonDAC_HIZ);
             this.groupBoxDAC_PWR_DWN.Controls.Add(this.radioButtonDAC_100K);
             this.groupBoxDAC_PWR_DWN.Controls.Add(this.radioButtonDAC_1K);
-            this.groupBoxDAC_PWR_DWN.Location = new System.Drawing.Point(235, uart_parity_RX_EvenOdd);
+            this.groupBoxDAC_PWR_DWN.Location = new System.Drawing.Point(235, 45);
             this.groupBoxDAC_PWR_DWN.Name = "groupBoxDAC_PWR_DWN";
             this.groupBoxDAC_PWR_DWN.Size = new System.Drawing.Size(163, 126);
             this.groupBoxDAC_PWR_DWN.TabIndex = 4;
@@ -1115,7 +1115,7 @@ namespace DorviTec
             // 
             // textBoxDACVoltage_mV
             // 
-            this.textBoxDACVoltage_mV.Location = new System.Drawing.Point(uart_testParity, 80);
+            this.textBoxDACVoltage_mV.Location = new System.Drawing.Point(46, 80);
             this.textBoxDACVoltage_mV.Name = "textBoxDACVoltage_mV";
             this.textBoxDACVoltage_mV.Size = new System.Drawing.Size(51, 20);
             this.textBoxDACVoltage_mV.TabIndex = 0;
@@ -1161,7 +1161,7 @@ namespace DorviTec
             this.labelFuseResistance_mohm.AutoSize = true;
             this.labelFuseResistance_mohm.Location = new System.Drawing.Point(705, 405);
             this.labelFuseResistance_mohm.Name = "labelFuseResistance_mohm";
-            this.labelFuseResistance_mohm.Size = new System.Drawing.Size(uart_parity_TX_bit9, 13);
+            this.labelFuseResistance_mohm.Size = new System.Drawing.Size(40, 13);
             this.labelFuseResistance_mohm.TabIndex = 56;
             this.labelFuseResistance_mohm.Text = "mOHM";
             // 
@@ -1180,7 +1180,7 @@ namespace DorviTec
             this.textBoxFuseResistance.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxFuseResistance.Location = new System.Drawing.Point(670, 402);
             this.textBoxFuseResistance.Name = "textBoxFuseResistance";
-            this.textBoxFuseResistance.Size = new System.Drawing.Size(uart_config3_b2_, 20);
+            this.textBoxFuseResistance.Size = new System.Drawing.Size(29, 20);
             this.textBoxFuseResistance.TabIndex = 54;
             this.textBoxFuseResistance.Text = "100";
             // 
@@ -1215,7 +1215,7 @@ namespace DorviTec
             this.labelFuseVoltage1.Location = new System.Drawing.Point(340, 343);
             this.labelFuseVoltage1.Name = "labelFuseVoltage1";
             this.labelFuseVoltage1.Size = new System.Drawing.Size(93, 13);
-            this.labelFuseVoltage1.TabIndex = uart_haltProgramOnParityError;
+            this.labelFuseVoltage1.TabIndex = 50;
             this.labelFuseVoltage1.Text = "FUSE VOLAGE 1:";
             // 
             // textBoxFuseCurrent
@@ -1223,7 +1223,7 @@ namespace DorviTec
             this.textBoxFuseCurrent.Location = new System.Drawing.Point(440, 402);
             this.textBoxFuseCurrent.Name = "textBoxFuseCurrent";
             this.textBoxFuseCurrent.Size = new System.Drawing.Size(100, 20);
-            this.textBoxFuseCurrent.TabIndex = uart_TX_PhysicalDataIsMSBFirst;
+            this.textBoxFuseCurrent.TabIndex = 49;
             // 
             // textBoxFuseVoltage1
             // 

@@ -49,7 +49,7 @@ namespace DorviTec
             // radioButtonI2C_Write_LSB_FIRST
             // 
             this.radioButtonI2C_Write_LSB_FIRST.AutoSize = true;
-            this.radioButtonI2C_Write_LSB_FIRST.Location = new System.Drawing.Point(10, uart_parity_RX_bit9);
+            this.radioButtonI2C_Write_LSB_FIRST.Location = new System.Drawing.Point(10, 44);
             this.radioButtonI2C_Write_LSB_FIRST.Name = "radioButtonI2C_Write_LSB_FIRST";
             this.radioButtonI2C_Write_LSB_FIRST.Size = new System.Drawing.Size(79, 17);
             this.radioButtonI2C_Write_LSB_FIRST.TabIndex = 1;
@@ -107,7 +107,7 @@ namespace DorviTec
             // 
             // textBoxI2C_Chip_Address
             // 
-            this.textBoxI2C_Chip_Address.Location = new System.Drawing.Point(32, uart_autoAddTXparity);
+            this.textBoxI2C_Chip_Address.Location = new System.Drawing.Point(32, 48);
             this.textBoxI2C_Chip_Address.Name = "textBoxI2C_Chip_Address";
             this.textBoxI2C_Chip_Address.Size = new System.Drawing.Size(66, 20);
             this.textBoxI2C_Chip_Address.TabIndex = 0;
@@ -127,7 +127,7 @@ namespace DorviTec
             // radioButtonI2C_Read_LSB_FIRST
             // 
             this.radioButtonI2C_Read_LSB_FIRST.AutoSize = true;
-            this.radioButtonI2C_Read_LSB_FIRST.Location = new System.Drawing.Point(10, uart_parity_RX_bit9);
+            this.radioButtonI2C_Read_LSB_FIRST.Location = new System.Drawing.Point(10, 44);
             this.radioButtonI2C_Read_LSB_FIRST.Name = "radioButtonI2C_Read_LSB_FIRST";
             this.radioButtonI2C_Read_LSB_FIRST.Size = new System.Drawing.Size(79, 17);
             this.radioButtonI2C_Read_LSB_FIRST.TabIndex = 1;
@@ -155,7 +155,7 @@ namespace DorviTec
             this.groupBoxI2C_FREQ.Controls.Add(this.radioButtonI2C_Freq_1Mhz);
             this.groupBoxI2C_FREQ.Controls.Add(this.radioButtonI2C_Freq_400khz);
             this.groupBoxI2C_FREQ.Controls.Add(this.radioButtonI2C_Freq_100khz);
-            this.groupBoxI2C_FREQ.Location = new System.Drawing.Point(6, uart_config3_b3_);
+            this.groupBoxI2C_FREQ.Location = new System.Drawing.Point(6, 28);
             this.groupBoxI2C_FREQ.Name = "groupBoxI2C_FREQ";
             this.groupBoxI2C_FREQ.Size = new System.Drawing.Size(105, 157);
             this.groupBoxI2C_FREQ.TabIndex = 0;
@@ -198,7 +198,7 @@ namespace DorviTec
             // radioButtonI2C_Freq_400khz
             // 
             this.radioButtonI2C_Freq_400khz.AutoSize = true;
-            this.radioButtonI2C_Freq_400khz.Location = new System.Drawing.Point(6, uart_waitForTX_emptyQueue);
+            this.radioButtonI2C_Freq_400khz.Location = new System.Drawing.Point(6, 42);
             this.radioButtonI2C_Freq_400khz.Name = "radioButtonI2C_Freq_400khz";
             this.radioButtonI2C_Freq_400khz.Size = new System.Drawing.Size(65, 17);
             this.radioButtonI2C_Freq_400khz.TabIndex = 1;
@@ -237,7 +237,7 @@ namespace DorviTec
             // label_I2C_TEST_SETUP_NAME
             // 
             this.label_I2C_TEST_SETUP_NAME.AutoSize = true;
-            this.label_I2C_TEST_SETUP_NAME.Location = new System.Drawing.Point(uart_parity_TX_bit9, 84);
+            this.label_I2C_TEST_SETUP_NAME.Location = new System.Drawing.Point(40, 84);
             this.label_I2C_TEST_SETUP_NAME.Name = "label_I2C_TEST_SETUP_NAME";
             this.label_I2C_TEST_SETUP_NAME.Size = new System.Drawing.Size(59, 13);
             this.label_I2C_TEST_SETUP_NAME.TabIndex = 63;
@@ -256,7 +256,7 @@ namespace DorviTec
             "7",
             "8",
             "9"});
-            this.comboBox_I2C_TEST_UseSetupNumber.Location = new System.Drawing.Point(uart_parity_TX_bit9, 56);
+            this.comboBox_I2C_TEST_UseSetupNumber.Location = new System.Drawing.Point(40, 56);
             this.comboBox_I2C_TEST_UseSetupNumber.Name = "comboBox_I2C_TEST_UseSetupNumber";
             this.comboBox_I2C_TEST_UseSetupNumber.Size = new System.Drawing.Size(121, 21);
             this.comboBox_I2C_TEST_UseSetupNumber.TabIndex = 62;
@@ -265,7 +265,7 @@ namespace DorviTec
             // label_I2C_UseSetupNumber
             // 
             this.label_I2C_UseSetupNumber.AutoSize = true;
-            this.label_I2C_UseSetupNumber.Location = new System.Drawing.Point(37, uart_parity_TX_bit9);
+            this.label_I2C_UseSetupNumber.Location = new System.Drawing.Point(37, 40);
             this.label_I2C_UseSetupNumber.Name = "label_I2C_UseSetupNumber";
             this.label_I2C_UseSetupNumber.Size = new System.Drawing.Size(121, 13);
             this.label_I2C_UseSetupNumber.TabIndex = 54;
@@ -520,7 +520,7 @@ namespace DorviTec
             // 
             this.buttonI2C_SendXNumberOfClocks.Location = new System.Drawing.Point(6, 273);
             this.buttonI2C_SendXNumberOfClocks.Name = "buttonI2C_SendXNumberOfClocks";
-            this.buttonI2C_SendXNumberOfClocks.Size = new System.Drawing.Size(207, uart_config3_b4_);
+            this.buttonI2C_SendXNumberOfClocks.Size = new System.Drawing.Size(207, 27);
             this.buttonI2C_SendXNumberOfClocks.TabIndex = 4;
             this.buttonI2C_SendXNumberOfClocks.Text = "Send               Number of Clocks";
             this.buttonI2C_SendXNumberOfClocks.UseVisualStyleBackColor = true;
@@ -577,7 +577,7 @@ namespace DorviTec
             // 
             this.textBoxI2ChipAddressToUseinI2CTools.Location = new System.Drawing.Point(87, 195);
             this.textBoxI2ChipAddressToUseinI2CTools.Name = "textBoxI2ChipAddressToUseinI2CTools";
-            this.textBoxI2ChipAddressToUseinI2CTools.Size = new System.Drawing.Size(uart_autoAddTXparity, 20);
+            this.textBoxI2ChipAddressToUseinI2CTools.Size = new System.Drawing.Size(48, 20);
             this.textBoxI2ChipAddressToUseinI2CTools.TabIndex = 7;
             this.textBoxI2ChipAddressToUseinI2CTools.TextChanged += new System.EventHandler(this.I2C_UserChangedASetting);
             // 
@@ -771,7 +771,7 @@ namespace DorviTec
             // 
             this.textBox_UART_TX_MaximumWaitTimeForEmptyTXBuffer_ms.Location = new System.Drawing.Point(198, 463);
             this.textBox_UART_TX_MaximumWaitTimeForEmptyTXBuffer_ms.Name = "textBox_UART_TX_MaximumWaitTimeForEmptyTXBuffer_ms";
-            this.textBox_UART_TX_MaximumWaitTimeForEmptyTXBuffer_ms.Size = new System.Drawing.Size(uart_config3_b2_, 20);
+            this.textBox_UART_TX_MaximumWaitTimeForEmptyTXBuffer_ms.Size = new System.Drawing.Size(29, 20);
             this.textBox_UART_TX_MaximumWaitTimeForEmptyTXBuffer_ms.TabIndex = 76;
             this.textBox_UART_TX_MaximumWaitTimeForEmptyTXBuffer_ms.TextChanged += new System.EventHandler(this.update_UART_SettingsFromGUI_Change);
             // 
@@ -898,9 +898,9 @@ namespace DorviTec
             "7",
             "8",
             "9"});
-            this.comboBox_UART_SETTINGS_UseSetupNumber.Location = new System.Drawing.Point(125, uart_config3_b3_);
+            this.comboBox_UART_SETTINGS_UseSetupNumber.Location = new System.Drawing.Point(125, 28);
             this.comboBox_UART_SETTINGS_UseSetupNumber.Name = "comboBox_UART_SETTINGS_UseSetupNumber";
-            this.comboBox_UART_SETTINGS_UseSetupNumber.Size = new System.Drawing.Size(uart_TX_PhysicalDataIsMSBFirst, 21);
+            this.comboBox_UART_SETTINGS_UseSetupNumber.Size = new System.Drawing.Size(49, 21);
             this.comboBox_UART_SETTINGS_UseSetupNumber.TabIndex = 65;
             this.comboBox_UART_SETTINGS_UseSetupNumber.SelectedIndexChanged += new System.EventHandler(this.comboBox_UART_SETTINGS_UseSetupNumber_SelectedIndexChanged);
             // 
@@ -919,7 +919,7 @@ namespace DorviTec
             this.label_uart_setupNumber.Location = new System.Drawing.Point(23, 31);
             this.label_uart_setupNumber.Name = "label_uart_setupNumber";
             this.label_uart_setupNumber.Size = new System.Drawing.Size(96, 13);
-            this.label_uart_setupNumber.TabIndex = uart_haltProgramOnParityError;
+            this.label_uart_setupNumber.TabIndex = 50;
             this.label_uart_setupNumber.Text = "SETUP NUMBER:";
             // 
             // textBox_UART_AUTOCALCULATE_BAUD_RATE
@@ -927,7 +927,7 @@ namespace DorviTec
             this.textBox_UART_AUTOCALCULATE_BAUD_RATE.Location = new System.Drawing.Point(631, 463);
             this.textBox_UART_AUTOCALCULATE_BAUD_RATE.Name = "textBox_UART_AUTOCALCULATE_BAUD_RATE";
             this.textBox_UART_AUTOCALCULATE_BAUD_RATE.Size = new System.Drawing.Size(100, 20);
-            this.textBox_UART_AUTOCALCULATE_BAUD_RATE.TabIndex = uart_TX_PhysicalDataIsMSBFirst;
+            this.textBox_UART_AUTOCALCULATE_BAUD_RATE.TabIndex = 49;
             this.textBox_UART_AUTOCALCULATE_BAUD_RATE.TextChanged += new System.EventHandler(this.update_UART_SettingsFromGUI_Change);
             // 
             // radioButton_UART_USE_DIRECT_MODULE_CONTROL
@@ -948,7 +948,7 @@ namespace DorviTec
             this.label_UART_AUTOCALCULATE_BAUD_RATE.Location = new System.Drawing.Point(553, 466);
             this.label_UART_AUTOCALCULATE_BAUD_RATE.Name = "label_UART_AUTOCALCULATE_BAUD_RATE";
             this.label_UART_AUTOCALCULATE_BAUD_RATE.Size = new System.Drawing.Size(72, 13);
-            this.label_UART_AUTOCALCULATE_BAUD_RATE.TabIndex = uart_autoAddTXparity;
+            this.label_UART_AUTOCALCULATE_BAUD_RATE.TabIndex = 48;
             this.label_UART_AUTOCALCULATE_BAUD_RATE.Text = "BAUD RATE:";
             // 
             // radioButton_UART_NORMAL_CONTROL

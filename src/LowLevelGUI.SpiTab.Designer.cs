@@ -5,42 +5,42 @@ namespace DorviTec
         private void InitializeComponentPart4()
         {
             this.textBoxFuseVoltage1.Size = new System.Drawing.Size(100, 20);
-            this.textBoxFuseVoltage1.TabIndex = uart_autoAddTXparity;
+            this.textBoxFuseVoltage1.TabIndex = 48;
             this.textBoxVoltageDAC.Location = new System.Drawing.Point(440, 202);
             this.textBoxVoltageDAC.Name = "textBoxVoltageDAC";
             this.textBoxVoltageDAC.Size = new System.Drawing.Size(100, 20);
-            this.textBoxVoltageDAC.TabIndex = uart_Strip_RX_Bit9;
+            this.textBoxVoltageDAC.TabIndex = 47;
             this.label_DAC.AutoSize = true;
             this.label_DAC.Location = new System.Drawing.Point(405, 205);
             this.label_DAC.Name = "label_DAC";
             this.label_DAC.Size = new System.Drawing.Size(32, 13);
-            this.label_DAC.TabIndex = uart_testParity;
+            this.label_DAC.TabIndex = 46;
             this.label_DAC.Text = "DAC:";
             this.label_DVM3.AutoSize = true;
             this.label_DVM3.Location = new System.Drawing.Point(397, 183);
             this.label_DVM3.Name = "label_DVM3";
-            this.label_DVM3.Size = new System.Drawing.Size(uart_parity_TX_bit9, 13);
-            this.label_DVM3.TabIndex = uart_parity_RX_bit9;
+            this.label_DVM3.Size = new System.Drawing.Size(40, 13);
+            this.label_DVM3.TabIndex = 44;
             this.label_DVM3.Text = "DVM3:";
             this.textBoxVoltageDVM3.Location = new System.Drawing.Point(440, 180);
             this.textBoxVoltageDVM3.Name = "textBoxVoltageDVM3";
             this.textBoxVoltageDVM3.Size = new System.Drawing.Size(100, 20);
-            this.textBoxVoltageDVM3.TabIndex = uart_waitTimeMax_ms;
+            this.textBoxVoltageDVM3.TabIndex = 43;
             this.label_DVM2.AutoSize = true;
             this.label_DVM2.Location = new System.Drawing.Point(397, 157);
             this.label_DVM2.Name = "label_DVM2";
-            this.label_DVM2.Size = new System.Drawing.Size(uart_parity_TX_bit9, 13);
-            this.label_DVM2.TabIndex = uart_waitForTX_emptyQueue;
+            this.label_DVM2.Size = new System.Drawing.Size(40, 13);
+            this.label_DVM2.TabIndex = 42;
             this.label_DVM2.Text = "DVM2:";
             this.textBoxVoltageDVM2.Location = new System.Drawing.Point(440, 154);
             this.textBoxVoltageDVM2.Name = "textBoxVoltageDVM2";
             this.textBoxVoltageDVM2.Size = new System.Drawing.Size(100, 20);
-            this.textBoxVoltageDVM2.TabIndex = uart_parity_TX_EvenOdd;
+            this.textBoxVoltageDVM2.TabIndex = 41;
             this.label30.AutoSize = true;
             this.label30.Location = new System.Drawing.Point(315, 317);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(119, 13);
-            this.label30.TabIndex = uart_parity_TX_bit9;
+            this.label30.TabIndex = 40;
             this.label30.Text = "PWR-DWN VOLTAGE:";
             this.textBoxVoltagePowerDown.Location = new System.Drawing.Point(440, 314);
             this.textBoxVoltagePowerDown.Name = "textBoxVoltagePowerDown";
@@ -75,7 +75,7 @@ namespace DorviTec
             this.label_DVM1.AutoSize = true;
             this.label_DVM1.Location = new System.Drawing.Point(397, 131);
             this.label_DVM1.Name = "label_DVM1";
-            this.label_DVM1.Size = new System.Drawing.Size(uart_parity_TX_bit9, 13);
+            this.label_DVM1.Size = new System.Drawing.Size(40, 13);
             this.label_DVM1.TabIndex = 31;
             this.label_DVM1.Text = "DVM1:";
             this.textBoxVoltageV_IO.Location = new System.Drawing.Point(440, 236);
@@ -85,11 +85,11 @@ namespace DorviTec
             this.textBoxVoltageDVM1.Location = new System.Drawing.Point(440, 128);
             this.textBoxVoltageDVM1.Name = "textBoxVoltageDVM1";
             this.textBoxVoltageDVM1.Size = new System.Drawing.Size(100, 20);
-            this.textBoxVoltageDVM1.TabIndex = uart_config3_b2_;
+            this.textBoxVoltageDVM1.TabIndex = 29;
             this.buttonMeasureADC.Location = new System.Drawing.Point(290, 461);
             this.buttonMeasureADC.Name = "buttonMeasureADC";
-            this.buttonMeasureADC.Size = new System.Drawing.Size(455, uart_autoAddTXparity);
-            this.buttonMeasureADC.TabIndex = uart_config3_b3_;
+            this.buttonMeasureADC.Size = new System.Drawing.Size(455, 48);
+            this.buttonMeasureADC.TabIndex = 28;
             this.buttonMeasureADC.Text = "MEASURE";
             this.buttonMeasureADC.UseVisualStyleBackColor = true;
             this.buttonMeasureADC.Click += new System.EventHandler(this.buttonMeasureADC_Click);
@@ -186,7 +186,7 @@ namespace DorviTec
             this.label_SPI_SETTINGS_SETUP_NAME.TabIndex = 68;
             this.label_SPI_SETTINGS_SETUP_NAME.Text = "SETUP #1";
             this.label_SPI_SETUP_NUMBER.AutoSize = true;
-            this.label_SPI_SETUP_NUMBER.Location = new System.Drawing.Point(uart_parity_RX_bit9, 16);
+            this.label_SPI_SETUP_NUMBER.Location = new System.Drawing.Point(44, 16);
             this.label_SPI_SETUP_NUMBER.Name = "label_SPI_SETUP_NUMBER";
             this.label_SPI_SETUP_NUMBER.Size = new System.Drawing.Size(96, 13);
             this.label_SPI_SETUP_NUMBER.TabIndex = 54;
@@ -216,7 +216,7 @@ namespace DorviTec
             this.radioButtonSPISampleMISO_Before.UseVisualStyleBackColor = true;
             this.radioButtonSPISampleMISO_Before.CheckedChanged += new System.EventHandler(this.User_Changed_A_graphicalControl__SPI_settingsTab);
             this.radioButtonSPISampleMISO_end.AutoSize = true;
-            this.radioButtonSPISampleMISO_end.Location = new System.Drawing.Point(14, uart_waitForTX_emptyQueue);
+            this.radioButtonSPISampleMISO_end.Location = new System.Drawing.Point(14, 42);
             this.radioButtonSPISampleMISO_end.Name = "radioButtonSPISampleMISO_end";
             this.radioButtonSPISampleMISO_end.Size = new System.Drawing.Size(188, 17);
             this.radioButtonSPISampleMISO_end.TabIndex = 1;
@@ -248,7 +248,7 @@ namespace DorviTec
             this.groupBoxSPI_MISO_.TabStop = false;
             this.groupBoxSPI_MISO_.Text = "MISO";
             this.radioButtonSPI_MISO_LSB_FIRST.AutoSize = true;
-            this.radioButtonSPI_MISO_LSB_FIRST.Location = new System.Drawing.Point(24, uart_parity_RX_bit9);
+            this.radioButtonSPI_MISO_LSB_FIRST.Location = new System.Drawing.Point(24, 44);
             this.radioButtonSPI_MISO_LSB_FIRST.Name = "radioButtonSPI_MISO_LSB_FIRST";
             this.radioButtonSPI_MISO_LSB_FIRST.Size = new System.Drawing.Size(79, 17);
             this.radioButtonSPI_MISO_LSB_FIRST.TabIndex = 1;
@@ -274,7 +274,7 @@ namespace DorviTec
             this.groupBoxSPI_MOSI.TabStop = false;
             this.groupBoxSPI_MOSI.Text = "MOSI";
             this.radioButtonSPI_MOSI_LSB_FIRST.AutoSize = true;
-            this.radioButtonSPI_MOSI_LSB_FIRST.Location = new System.Drawing.Point(15, uart_waitForTX_emptyQueue);
+            this.radioButtonSPI_MOSI_LSB_FIRST.Location = new System.Drawing.Point(15, 42);
             this.radioButtonSPI_MOSI_LSB_FIRST.Name = "radioButtonSPI_MOSI_LSB_FIRST";
             this.radioButtonSPI_MOSI_LSB_FIRST.Size = new System.Drawing.Size(79, 17);
             this.radioButtonSPI_MOSI_LSB_FIRST.TabIndex = 1;
@@ -416,14 +416,14 @@ namespace DorviTec
             this.groupBox3.TabIndex = 5;
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "CLOCK SPEED";
-            this.textBoxSPI_CLK_speed_other.Location = new System.Drawing.Point(uart_config3_b4_, 108);
+            this.textBoxSPI_CLK_speed_other.Location = new System.Drawing.Point(27, 108);
             this.textBoxSPI_CLK_speed_other.Name = "textBoxSPI_CLK_speed_other";
             this.textBoxSPI_CLK_speed_other.Size = new System.Drawing.Size(64, 20);
             this.textBoxSPI_CLK_speed_other.TabIndex = 4;
             this.textBoxSPI_CLK_speed_other.Text = "0 - 255";
             this.textBoxSPI_CLK_speed_other.TextChanged += new System.EventHandler(this.User_Changed_A_graphicalControl__SPI_settingsTab);
             this.radioButtonSPI_CLK_speed_11Mhz.AutoSize = true;
-            this.radioButtonSPI_CLK_speed_11Mhz.Location = new System.Drawing.Point(uart_config3_b4_, 59);
+            this.radioButtonSPI_CLK_speed_11Mhz.Location = new System.Drawing.Point(27, 59);
             this.radioButtonSPI_CLK_speed_11Mhz.Name = "radioButtonSPI_CLK_speed_11Mhz";
             this.radioButtonSPI_CLK_speed_11Mhz.Size = new System.Drawing.Size(62, 17);
             this.radioButtonSPI_CLK_speed_11Mhz.TabIndex = 3;
@@ -432,7 +432,7 @@ namespace DorviTec
             this.radioButtonSPI_CLK_speed_11Mhz.UseVisualStyleBackColor = true;
             this.radioButtonSPI_CLK_speed_11Mhz.CheckedChanged += new System.EventHandler(this.User_Changed_A_graphicalControl__SPI_settingsTab);
             this.radioButtonSPI_CLK_speed_3Mhz.AutoSize = true;
-            this.radioButtonSPI_CLK_speed_3Mhz.Location = new System.Drawing.Point(uart_config3_b4_, 36);
+            this.radioButtonSPI_CLK_speed_3Mhz.Location = new System.Drawing.Point(27, 36);
             this.radioButtonSPI_CLK_speed_3Mhz.Name = "radioButtonSPI_CLK_speed_3Mhz";
             this.radioButtonSPI_CLK_speed_3Mhz.Size = new System.Drawing.Size(56, 17);
             this.radioButtonSPI_CLK_speed_3Mhz.TabIndex = 2;
@@ -441,7 +441,7 @@ namespace DorviTec
             this.radioButtonSPI_CLK_speed_3Mhz.UseVisualStyleBackColor = true;
             this.radioButtonSPI_CLK_speed_3Mhz.CheckedChanged += new System.EventHandler(this.User_Changed_A_graphicalControl__SPI_settingsTab);
             this.radioButtonSPI_CLK_speed_775khz.AutoSize = true;
-            this.radioButtonSPI_CLK_speed_775khz.Location = new System.Drawing.Point(uart_config3_b4_, 19);
+            this.radioButtonSPI_CLK_speed_775khz.Location = new System.Drawing.Point(27, 19);
             this.radioButtonSPI_CLK_speed_775khz.Name = "radioButtonSPI_CLK_speed_775khz";
             this.radioButtonSPI_CLK_speed_775khz.Size = new System.Drawing.Size(62, 17);
             this.radioButtonSPI_CLK_speed_775khz.TabIndex = 1;
@@ -450,7 +450,7 @@ namespace DorviTec
             this.radioButtonSPI_CLK_speed_775khz.UseVisualStyleBackColor = true;
             this.radioButtonSPI_CLK_speed_775khz.CheckedChanged += new System.EventHandler(this.User_Changed_A_graphicalControl__SPI_settingsTab);
             this.radioButtonSPI_CLK_speed_Other.AutoSize = true;
-            this.radioButtonSPI_CLK_speed_Other.Location = new System.Drawing.Point(uart_config3_b3_, 88);
+            this.radioButtonSPI_CLK_speed_Other.Location = new System.Drawing.Point(28, 88);
             this.radioButtonSPI_CLK_speed_Other.Name = "radioButtonSPI_CLK_speed_Other";
             this.radioButtonSPI_CLK_speed_Other.Size = new System.Drawing.Size(63, 17);
             this.radioButtonSPI_CLK_speed_Other.TabIndex = 0;
@@ -493,7 +493,7 @@ namespace DorviTec
             this.radioButtonSPI_mode3.UseVisualStyleBackColor = true;
             this.radioButtonSPI_mode3.CheckedChanged += new System.EventHandler(this.User_Changed_A_graphicalControl__SPI_settingsTab);
             this.radioButtonSPI_mode1.AutoSize = true;
-            this.radioButtonSPI_mode1.Location = new System.Drawing.Point(15, uart_waitForTX_emptyQueue);
+            this.radioButtonSPI_mode1.Location = new System.Drawing.Point(15, 42);
             this.radioButtonSPI_mode1.Name = "radioButtonSPI_mode1";
             this.radioButtonSPI_mode1.Size = new System.Drawing.Size(66, 17);
             this.radioButtonSPI_mode1.TabIndex = 1;
@@ -592,7 +592,7 @@ namespace DorviTec
             "7",
             "8",
             "9"});
-            this.comboBox_SPI_TEST_UseSetupNumber.Location = new System.Drawing.Point(25, uart_TX_PhysicalDataIsMSBFirst);
+            this.comboBox_SPI_TEST_UseSetupNumber.Location = new System.Drawing.Point(25, 49);
             this.comboBox_SPI_TEST_UseSetupNumber.Name = "comboBox_SPI_TEST_UseSetupNumber";
             this.comboBox_SPI_TEST_UseSetupNumber.Size = new System.Drawing.Size(121, 21);
             this.comboBox_SPI_TEST_UseSetupNumber.TabIndex = 63;
@@ -696,7 +696,7 @@ namespace DorviTec
             this.groupBoxI2C_slewRateControl.TabStop = false;
             this.groupBoxI2C_slewRateControl.Text = "SLEW RATE CONTROL";
             this.radioButtonI2C_SlewRateControl_OFF.AutoSize = true;
-            this.radioButtonI2C_SlewRateControl_OFF.Location = new System.Drawing.Point(10, uart_parity_RX_bit9);
+            this.radioButtonI2C_SlewRateControl_OFF.Location = new System.Drawing.Point(10, 44);
             this.radioButtonI2C_SlewRateControl_OFF.Name = "radioButtonI2C_SlewRateControl_OFF";
             this.radioButtonI2C_SlewRateControl_OFF.Size = new System.Drawing.Size(166, 17);
             this.radioButtonI2C_SlewRateControl_OFF.TabIndex = 1;
@@ -722,7 +722,7 @@ namespace DorviTec
             this.groupBoxI2C_Write_Reverse_Bits_In_Byte.TabStop = false;
             this.groupBoxI2C_Write_Reverse_Bits_In_Byte.Text = "WRITE - FLIP BYTES";
             this.radioButtonI2C_Write_Reverse_bits_in_bytes_No.AutoSize = true;
-            this.radioButtonI2C_Write_Reverse_bits_in_bytes_No.Location = new System.Drawing.Point(10, uart_parity_RX_bit9);
+            this.radioButtonI2C_Write_Reverse_bits_in_bytes_No.Location = new System.Drawing.Point(10, 44);
             this.radioButtonI2C_Write_Reverse_bits_in_bytes_No.Name = "radioButtonI2C_Write_Reverse_bits_in_bytes_No";
             this.radioButtonI2C_Write_Reverse_bits_in_bytes_No.Size = new System.Drawing.Size(222, 17);
             this.radioButtonI2C_Write_Reverse_bits_in_bytes_No.TabIndex = 1;
@@ -748,7 +748,7 @@ namespace DorviTec
             this.groupBoxI2C_Read_Reverse_Bits_In_Byte.TabStop = false;
             this.groupBoxI2C_Read_Reverse_Bits_In_Byte.Text = "READ - FLIP BYTES";
             this.radioButtonI2C_Read_Reverse_bits_in_bytes_NO.AutoSize = true;
-            this.radioButtonI2C_Read_Reverse_bits_in_bytes_NO.Location = new System.Drawing.Point(10, uart_parity_RX_bit9);
+            this.radioButtonI2C_Read_Reverse_bits_in_bytes_NO.Location = new System.Drawing.Point(10, 44);
             this.radioButtonI2C_Read_Reverse_bits_in_bytes_NO.Name = "radioButtonI2C_Read_Reverse_bits_in_bytes_NO";
         }
     }

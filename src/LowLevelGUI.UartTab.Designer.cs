@@ -29,7 +29,7 @@ namespace DorviTec
             this.label_uart_delayTimeBetweenTX.Location = new System.Drawing.Point(513, 356);
             this.label_uart_delayTimeBetweenTX.Name = "label_uart_delayTimeBetweenTX";
             this.label_uart_delayTimeBetweenTX.Size = new System.Drawing.Size(166, 13);
-            this.label_uart_delayTimeBetweenTX.TabIndex = uart_Strip_RX_Bit9;
+            this.label_uart_delayTimeBetweenTX.TabIndex = 47;
             this.label_uart_delayTimeBetweenTX.Text = "DELAY BETWEEN TX FRAMES:";
             // 
             // label_UART_DELAY_BEFORE_TXRX
@@ -38,7 +38,7 @@ namespace DorviTec
             this.label_UART_DELAY_BEFORE_TXRX.Location = new System.Drawing.Point(517, 330);
             this.label_UART_DELAY_BEFORE_TXRX.Name = "label_UART_DELAY_BEFORE_TXRX";
             this.label_UART_DELAY_BEFORE_TXRX.Size = new System.Drawing.Size(162, 13);
-            this.label_UART_DELAY_BEFORE_TXRX.TabIndex = uart_testParity;
+            this.label_UART_DELAY_BEFORE_TXRX.TabIndex = 46;
             this.label_UART_DELAY_BEFORE_TXRX.Text = "DELAY BEFORE FIRST RX/TX:";
             // 
             // label_UART_DIRECT_BAUD_HIGH_SPBRGH1
@@ -47,7 +47,7 @@ namespace DorviTec
             this.label_UART_DIRECT_BAUD_HIGH_SPBRGH1.Location = new System.Drawing.Point(552, 422);
             this.label_UART_DIRECT_BAUD_HIGH_SPBRGH1.Name = "label_UART_DIRECT_BAUD_HIGH_SPBRGH1";
             this.label_UART_DIRECT_BAUD_HIGH_SPBRGH1.Size = new System.Drawing.Size(127, 13);
-            this.label_UART_DIRECT_BAUD_HIGH_SPBRGH1.TabIndex = uart_parity_RX_EvenOdd;
+            this.label_UART_DIRECT_BAUD_HIGH_SPBRGH1.TabIndex = 45;
             this.label_UART_DIRECT_BAUD_HIGH_SPBRGH1.Text = "BUAD HIGH, SPBRGH1:";
             // 
             // label_UART_DIRECT_SPBRG1
@@ -56,7 +56,7 @@ namespace DorviTec
             this.label_UART_DIRECT_SPBRG1.Location = new System.Drawing.Point(562, 392);
             this.label_UART_DIRECT_SPBRG1.Name = "label_UART_DIRECT_SPBRG1";
             this.label_UART_DIRECT_SPBRG1.Size = new System.Drawing.Size(117, 13);
-            this.label_UART_DIRECT_SPBRG1.TabIndex = uart_parity_RX_bit9;
+            this.label_UART_DIRECT_SPBRG1.TabIndex = 44;
             this.label_UART_DIRECT_SPBRG1.Text = "BUAD LOW, SPBRG1:";
             // 
             // textBox_UART_DelayBetweenTX_frames
@@ -64,7 +64,7 @@ namespace DorviTec
             this.textBox_UART_DelayBetweenTX_frames.Location = new System.Drawing.Point(685, 353);
             this.textBox_UART_DelayBetweenTX_frames.Name = "textBox_UART_DelayBetweenTX_frames";
             this.textBox_UART_DelayBetweenTX_frames.Size = new System.Drawing.Size(53, 20);
-            this.textBox_UART_DelayBetweenTX_frames.TabIndex = uart_waitTimeMax_ms;
+            this.textBox_UART_DelayBetweenTX_frames.TabIndex = 43;
             this.textBox_UART_DelayBetweenTX_frames.TextChanged += new System.EventHandler(this.update_UART_SettingsFromGUI_Change);
             // 
             // textBox_UART_DelayBeforeFirstRXTX
@@ -72,7 +72,7 @@ namespace DorviTec
             this.textBox_UART_DelayBeforeFirstRXTX.Location = new System.Drawing.Point(685, 327);
             this.textBox_UART_DelayBeforeFirstRXTX.Name = "textBox_UART_DelayBeforeFirstRXTX";
             this.textBox_UART_DelayBeforeFirstRXTX.Size = new System.Drawing.Size(53, 20);
-            this.textBox_UART_DelayBeforeFirstRXTX.TabIndex = uart_waitForTX_emptyQueue;
+            this.textBox_UART_DelayBeforeFirstRXTX.TabIndex = 42;
             this.textBox_UART_DelayBeforeFirstRXTX.TextChanged += new System.EventHandler(this.update_UART_SettingsFromGUI_Change);
             // 
             // textBox_UART_DIRECT_BAUD_HIGH_SPBRGH1
@@ -80,7 +80,7 @@ namespace DorviTec
             this.textBox_UART_DIRECT_BAUD_HIGH_SPBRGH1.Location = new System.Drawing.Point(685, 419);
             this.textBox_UART_DIRECT_BAUD_HIGH_SPBRGH1.Name = "textBox_UART_DIRECT_BAUD_HIGH_SPBRGH1";
             this.textBox_UART_DIRECT_BAUD_HIGH_SPBRGH1.Size = new System.Drawing.Size(53, 20);
-            this.textBox_UART_DIRECT_BAUD_HIGH_SPBRGH1.TabIndex = uart_parity_TX_EvenOdd;
+            this.textBox_UART_DIRECT_BAUD_HIGH_SPBRGH1.TabIndex = 41;
             this.textBox_UART_DIRECT_BAUD_HIGH_SPBRGH1.TextChanged += new System.EventHandler(this.textBox_UART_DIRECT_BAUD_HIGH_SPBRGH1_TextChanged);
             // 
             // textBox_UART_DIRECT_BAUD_LOW_SPBRG1
@@ -88,7 +88,7 @@ namespace DorviTec
             this.textBox_UART_DIRECT_BAUD_LOW_SPBRG1.Location = new System.Drawing.Point(685, 389);
             this.textBox_UART_DIRECT_BAUD_LOW_SPBRG1.Name = "textBox_UART_DIRECT_BAUD_LOW_SPBRG1";
             this.textBox_UART_DIRECT_BAUD_LOW_SPBRG1.Size = new System.Drawing.Size(53, 20);
-            this.textBox_UART_DIRECT_BAUD_LOW_SPBRG1.TabIndex = uart_parity_TX_bit9;
+            this.textBox_UART_DIRECT_BAUD_LOW_SPBRG1.TabIndex = 40;
             this.textBox_UART_DIRECT_BAUD_LOW_SPBRG1.TextChanged += new System.EventHandler(this.textBox_UART_DIRECT_BAUD_LOW_SPBRG1_TextChanged);
             // 
             // checkBox_UART_CONFIG_3_0_NA
@@ -208,7 +208,7 @@ namespace DorviTec
             this.checkBox_UART_CONFIG_2_0_AUTOBAUD_DETECT.Location = new System.Drawing.Point(457, 286);
             this.checkBox_UART_CONFIG_2_0_AUTOBAUD_DETECT.Name = "checkBox_UART_CONFIG_2_0_AUTOBAUD_DETECT";
             this.checkBox_UART_CONFIG_2_0_AUTOBAUD_DETECT.Size = new System.Drawing.Size(132, 17);
-            this.checkBox_UART_CONFIG_2_0_AUTOBAUD_DETECT.TabIndex = uart_config3_b2_;
+            this.checkBox_UART_CONFIG_2_0_AUTOBAUD_DETECT.TabIndex = 29;
             this.checkBox_UART_CONFIG_2_0_AUTOBAUD_DETECT.Text = "AUTO BAUD -ABDEN";
             this.checkBox_UART_CONFIG_2_0_AUTOBAUD_DETECT.UseVisualStyleBackColor = true;
             this.checkBox_UART_CONFIG_2_0_AUTOBAUD_DETECT.CheckedChanged += new System.EventHandler(this.update_UART_SettingsFromGUI_Change);
@@ -219,7 +219,7 @@ namespace DorviTec
             this.checkBox_UART_CONFIG_2_1_WAKE_UP_RX_FALLING_EDGE.Location = new System.Drawing.Point(457, 263);
             this.checkBox_UART_CONFIG_2_1_WAKE_UP_RX_FALLING_EDGE.Name = "checkBox_UART_CONFIG_2_1_WAKE_UP_RX_FALLING_EDGE";
             this.checkBox_UART_CONFIG_2_1_WAKE_UP_RX_FALLING_EDGE.Size = new System.Drawing.Size(240, 17);
-            this.checkBox_UART_CONFIG_2_1_WAKE_UP_RX_FALLING_EDGE.TabIndex = uart_config3_b3_;
+            this.checkBox_UART_CONFIG_2_1_WAKE_UP_RX_FALLING_EDGE.TabIndex = 28;
             this.checkBox_UART_CONFIG_2_1_WAKE_UP_RX_FALLING_EDGE.Text = "RX WAKE-UP FALLING EDGE (RISE) -WUE";
             this.checkBox_UART_CONFIG_2_1_WAKE_UP_RX_FALLING_EDGE.UseVisualStyleBackColor = true;
             this.checkBox_UART_CONFIG_2_1_WAKE_UP_RX_FALLING_EDGE.CheckedChanged += new System.EventHandler(this.update_UART_SettingsFromGUI_Change);
@@ -231,7 +231,7 @@ namespace DorviTec
             this.checkBox_UART_CONFIG_2_2_NA.Location = new System.Drawing.Point(457, 240);
             this.checkBox_UART_CONFIG_2_2_NA.Name = "checkBox_UART_CONFIG_2_2_NA";
             this.checkBox_UART_CONFIG_2_2_NA.Size = new System.Drawing.Size(52, 17);
-            this.checkBox_UART_CONFIG_2_2_NA.TabIndex = uart_config3_b4_;
+            this.checkBox_UART_CONFIG_2_2_NA.TabIndex = 27;
             this.checkBox_UART_CONFIG_2_2_NA.Text = "BIT 2";
             this.checkBox_UART_CONFIG_2_2_NA.UseVisualStyleBackColor = true;
             this.checkBox_UART_CONFIG_2_2_NA.CheckedChanged += new System.EventHandler(this.update_UART_SettingsFromGUI_Change);
@@ -611,7 +611,7 @@ namespace DorviTec
             "7",
             "8",
             "9"});
-            this.comboBox_UART_TEST_UseSetupNumber.Location = new System.Drawing.Point(37, uart_config3_b3_);
+            this.comboBox_UART_TEST_UseSetupNumber.Location = new System.Drawing.Point(37, 28);
             this.comboBox_UART_TEST_UseSetupNumber.Name = "comboBox_UART_TEST_UseSetupNumber";
             this.comboBox_UART_TEST_UseSetupNumber.Size = new System.Drawing.Size(118, 21);
             this.comboBox_UART_TEST_UseSetupNumber.TabIndex = 64;

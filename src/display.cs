@@ -42,11 +42,6 @@ namespace DorviTec
         const int PowerDownTigerWithPWRDWNpin = 26;
 
 
-        /// <summary>
-        /// Some of these are also used only for their number. Rows 30, 31, 32 and 34 to 36 select
-        /// readings in TigerTools_UpdateData_C, and 31, 37 and 43 set a position and sizes in the
-        /// designer. Changing a value here moves those too.
-        /// </summary>
         const int uart_config0_b7 = 0;
         const int uart_config0_b6_9bitRXFrame = 1;
         const int uart_config0_b5_continuous = 2;
@@ -576,9 +571,9 @@ namespace DorviTec
                 // items. Rows 10 and up, including the options looked up by text, are copied back
                 // unchanged.
                 tempDisplayList[0] = "JUMPER = " + inputStates[22, 1];
-                tempDisplayList[1] = "DVM1 = " + inputStates[uart_spbrg1, 1] + " V";
-                tempDisplayList[2] = "DVM2 = " + inputStates[uart_spbrgh1, 1] + " V";
-                tempDisplayList[3] = "DVM3 = " + inputStates[uart_baudRate, 1] + " V";
+                tempDisplayList[1] = "DVM1 = " + inputStates[34, 1] + " V";
+                tempDisplayList[2] = "DVM2 = " + inputStates[35, 1] + " V";
+                tempDisplayList[3] = "DVM3 = " + inputStates[36, 1] + " V";
                 tempDisplayList[4] = "OSC: f= " + freqPeriod[0] + " " + freqPeriod[1];
                 tempDisplayList[5] = "PIC: f= " + inputStates[18, 1];
                 // These three reported values display as OFF instead of a voltage.
@@ -590,9 +585,9 @@ namespace DorviTec
                 {
                     tempDisplayList[6] = "DAC: V = " + inputStates[21, 1];
                 }
-                tempDisplayList[7] = "PWR-3V = " + inputStates[uart_delayBeforeFirstRXTX, 1] + " V";
-                tempDisplayList[8] = "PWR-5V = " + inputStates[uart_config3_b0_, 1] + " V";                
-                tempDisplayList[9] = "PDWN = " + inputStates[uart_config3_b1_, 1] + " V";
+                tempDisplayList[7] = "PWR-3V = " + inputStates[32, 1] + " V";
+                tempDisplayList[8] = "PWR-5V = " + inputStates[31, 1] + " V";                
+                tempDisplayList[9] = "PDWN = " + inputStates[30, 1] + " V";
                 
                 // update the display list 
                 for (int i = 0; i < checkedListBox1.Items.Count; i++)

@@ -63,7 +63,7 @@ namespace DorviTec
             this.label_TIME.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label_TIME.Location = new System.Drawing.Point(1, 2);
             this.label_TIME.Name = "label_TIME";
-            this.label_TIME.Size = new System.Drawing.Size(uart_Normal_NOTdirectControl, 13);
+            this.label_TIME.Size = new System.Drawing.Size(37, 13);
             this.label_TIME.TabIndex = 1;
             this.label_TIME.Text = "TIME";
             // 
@@ -94,10 +94,10 @@ namespace DorviTec
             "CUSTOMER",
             "POWER-DOWN TIGER WITH CHIP POWER SUPPLY AUTOMATICALLY",
             "REAL TIME DVM MONITOR"});
-            this.checkedListBox1.Location = new System.Drawing.Point(3, uart_config3_b0_);
+            this.checkedListBox1.Location = new System.Drawing.Point(3, 31);
             this.checkedListBox1.Name = "checkedListBox1";
             this.checkedListBox1.ScrollAlwaysVisible = true;
-            this.checkedListBox1.Size = new System.Drawing.Size(375, uart_waitTimeMax_ms);
+            this.checkedListBox1.Size = new System.Drawing.Size(375, 43);
             this.checkedListBox1.TabIndex = 0;
             this.checkedListBox1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.checkedListBox1_MouseClick);
             this.checkedListBox1.SelectedIndexChanged += new System.EventHandler(this.checkedListBox1_SelectedIndexChanged);
