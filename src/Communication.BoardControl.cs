@@ -1100,10 +1100,10 @@ namespace DorviTec
                 // Rebuilds the oscillator frequency from the octave and a 10-bit code stored as a
                 // high part (times 0x100) and a low byte. The result is shown in kHz with nine
                 // decimals.
-                double power = Tools.math_pow(2, Convert.ToInt32(result[lin_ID_FOR_WRITE], 16));
-                int freq_read = Convert.ToInt32(result[lin_ID_FOR_READ], 16);
-                int parity = Convert.ToInt32(result[lin_ID_2bitParityType], 16);
-                int total = (parity * 0x0100) + (freq_read);
+                double power = Tools.math_pow(2, Convert.ToInt32(result[52], 16));
+                int freq_read = Convert.ToInt32(result[53], 16);
+                int freq_read_high = Convert.ToInt32(result[54], 16);
+                int total = (freq_read_high * 0x0100) + (freq_read);
 
                 double dTotal = Convert.ToDouble(total);
 
@@ -1115,9 +1115,9 @@ namespace DorviTec
 
             // When the PIC oscillator enable byte is FF, its value is shown as the two hex bytes
             // joined, high byte first.
-            if (result[lin_DELAY_BEFORE_READING_ms] == "FF")
+            if (result[55] == "FF")
             {
-                returnResult[18, 1] = result[lin_SyncByte] + result[lin_TIMEOUT_ms];
+                returnResult[18, 1] = result[57] + result[56];
             }
             else
             {
@@ -1174,7 +1174,7 @@ namespace DorviTec
                 returnResult[20, 1] = "ERROR";
             }
 
-            returnResult[21, 1] = convertDACCodesToString(result[lin_CHECKSUM_type], result[lin_INIT_Rx_pin], result[lin_INIT_Tx_pin]);
+            returnResult[21, 1] = convertDACCodesToString(result[60], result[59], result[58]);
 
 
                     

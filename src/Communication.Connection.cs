@@ -48,14 +48,9 @@ namespace DorviTec
         private const int uart_haltProgramOnParityError = 50;
 
         /// <summary>
-        /// Rows of StorageData.LIN_CommunicationOptions, numbered as in StorageData. The same
-        /// numbers also serve as packet offsets: the LIN frame bytes 56 to 60, the chip
-        /// oscillator, PIC oscillator and DAC bytes 52 to 60 of the status reply, the I2C byte
-        /// limits and the read command 60 (IO-CS read).
+        /// Rows of StorageData.LIN_CommunicationOptions, numbered as in StorageData.
         /// </summary>
         private const int lin_numberOfBreakBits = 51;
-        private const int lin_ID_FOR_WRITE = 52;
-        private const int lin_ID_FOR_READ = 53;
         private const int lin_ID_2bitParityType = 54;
         private const int lin_DELAY_BEFORE_READING_ms = 55;
         private const int lin_TIMEOUT_ms = 56;

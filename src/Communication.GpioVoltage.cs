@@ -716,14 +716,14 @@ namespace DorviTec
 
 
         /// <summary>
-        /// Each byte goes out as a separate USB call, in this order: 61, the LIN checksum type, 62,
+        /// Each byte goes out as a separate USB call, in this order: 61, 60, 62,
         /// 63, and finally 7. The last byte is the same one setIo_SPI_pullUpResistors(true) sends,
         /// so the pull-ups are enabled as part of the setup.
         /// </summary>
         public void Initialize_CS_SCLK_MOSI_MISO_for__SPI()
         {
             SendCommandsToTiger((byte)61, ref USB_RxTx_OK);
-            SendCommandsToTiger((byte)lin_CHECKSUM_type, ref USB_RxTx_OK);
+            SendCommandsToTiger((byte)60, ref USB_RxTx_OK);
             SendCommandsToTiger((byte)62, ref USB_RxTx_OK);
             SendCommandsToTiger((byte)63, ref USB_RxTx_OK);
             SendCommandsToTiger((byte)7, ref USB_RxTx_OK);
@@ -735,7 +735,7 @@ namespace DorviTec
         public void Return_CS_SCLK_MOSI_MISO_from_SPI_to_GPIO()
         {
             SendCommandsToTiger((byte)61, ref USB_RxTx_OK);
-            SendCommandsToTiger((byte)lin_CHECKSUM_type, ref USB_RxTx_OK);
+            SendCommandsToTiger((byte)60, ref USB_RxTx_OK);
             SendCommandsToTiger((byte)62, ref USB_RxTx_OK);
             SendCommandsToTiger((byte)63, ref USB_RxTx_OK);
             SendCommandsToTiger((byte)8, ref USB_RxTx_OK);

@@ -56,11 +56,11 @@ namespace DorviTec
 			LIN_ConvertData(TxStringData_b16, ref command);
 			// The checksum is worked out from the filtered data strings and the finished write ID
 			// byte, not from the raw input, so dropped entries never count toward it.
-			command[lin_TIMEOUT_ms] = LIN_CalculateFrameChecksum(TxStringData_b16, command[38], setupNumber_i);
-			command[lin_SyncByte] = LIN_CalculateNumberOfBytesToWrite(TxStringData_b16, setupNumber_i);
-			command[lin_INIT_Tx_pin] = LIN_CalculateNumberOfBytesToRead(NumberOfBytesToRead, setupNumber_i);
-			command[lin_INIT_Rx_pin] = LIN_CalculateDelayBeforeReadTime(setupNumber_i);
-			command[lin_CHECKSUM_type] = LIN_CalculateOverallTimeOut(setupNumber_i);
+			command[56] = LIN_CalculateFrameChecksum(TxStringData_b16, command[38], setupNumber_i);
+			command[57] = LIN_CalculateNumberOfBytesToWrite(TxStringData_b16, setupNumber_i);
+			command[58] = LIN_CalculateNumberOfBytesToRead(NumberOfBytesToRead, setupNumber_i);
+			command[59] = LIN_CalculateDelayBeforeReadTime(setupNumber_i);
+			command[60] = LIN_CalculateOverallTimeOut(setupNumber_i);
 			command[61] = LIN_Init_Tx_pin(setupNumber_i);
 			command[62] = LIN_Init_Rx_pin(setupNumber_i);
 

@@ -646,9 +646,8 @@ namespace DorviTec
                 return returnBool;
             }
 
-            // The upper limit is the value of lin_CHECKSUM_type, while the message text states 62;
-            // the two must be kept in agreement.
-            if (NumBytesToWrite <= 0 || NumBytesToWrite > lin_CHECKSUM_type)
+            // The upper limit is 60, while the message text states 62.
+            if (NumBytesToWrite <= 0 || NumBytesToWrite > 60)
             {
                 string tempErrorStr = "ERROR - 'I2CWrite()'  The number of bytes to write is: " + Convert.ToString(NumBytesToWrite) +
                                       " and is not between 1 and 62.";
@@ -1060,8 +1059,8 @@ namespace DorviTec
                 return returnString;
 
             }
-            // The write limit is the value of lin_INIT_Rx_pin, while the message text states 60.
-            if (NumBytesToWrite <= 0 || NumBytesToWrite > lin_INIT_Rx_pin)
+            // The write limit is 59, while the message text states 60.
+            if (NumBytesToWrite <= 0 || NumBytesToWrite > 59)
             {
                 string tempErrorStr = "ERROR - 'I2CRead()'  The number of bytes to write is: " + Convert.ToString(NumBytesToWrite) +
                                       " and is not between 1 and 60.";

@@ -336,7 +336,7 @@ namespace DorviTec
 				try
 				{
 					PowerdownVoltage = Convert.ToDouble(StorageData.CurrentTigerIOStates[24, 1]);
-					double currentV = tiger.MeasurePWR_DWN_inVolts(TEST);
+					double currentV = tiger.MeasurePWR_DWN_inVolts(4);
 
 					// A reading of -1 is treated as a failed measurement, and the board is powered
 					// down without checking the current state.

@@ -193,19 +193,16 @@ namespace DorviTec
             receptacles[48] = "CE (RX_DATA5)";
             receptacles[49] = "CF (RX_DATA6)";
             receptacles[50] = "D1 (RX_DATA7)";
-            // These slots are indexed by lin_ constants rather than literals; the labels only land
-            // in rows 51 to 60 if those constants hold exactly those values, and a value of 73 or
-            // more throws IndexOutOfRangeException.
-            receptacles[lin_numberOfBreakBits] = "D2 (LIN_PID)";
-            receptacles[lin_ID_FOR_WRITE] = "D3 (TX_DATA0)";
-            receptacles[lin_ID_FOR_READ] = "D4 (TX_DATA1)";
-            receptacles[lin_ID_2bitParityType] = "D5 (TX_DATA2)";
-            receptacles[lin_DELAY_BEFORE_READING_ms] = "D6 (TX_DATA3)";
-            receptacles[lin_TIMEOUT_ms] = "D7 (TX_DATA4)";
-            receptacles[lin_SyncByte] = "D8 (TX_DATA5)";
-            receptacles[lin_INIT_Tx_pin] = "D9 (TX_DATA6)";
-            receptacles[lin_INIT_Rx_pin] = "DA (TX_DATA7)";
-            receptacles[lin_CHECKSUM_type] = "DB (DATA_CNT)";
+            receptacles[51] = "D2 (LIN_PID)";
+            receptacles[52] = "D3 (TX_DATA0)";
+            receptacles[53] = "D4 (TX_DATA1)";
+            receptacles[54] = "D5 (TX_DATA2)";
+            receptacles[55] = "D6 (TX_DATA3)";
+            receptacles[56] = "D7 (TX_DATA4)";
+            receptacles[57] = "D8 (TX_DATA5)";
+            receptacles[58] = "D9 (TX_DATA6)";
+            receptacles[59] = "DA (TX_DATA7)";
+            receptacles[60] = "DB (DATA_CNT)";
             receptacles[61] = "DC (LIN_CFG)";
             receptacles[62] = "DD (LIN_CTRL)";
             receptacles[63] = "DE (LIN_STATUS)";
