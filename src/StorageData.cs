@@ -129,8 +129,7 @@ namespace DorviTec
         private const int lin_CHECKSUM_type = 60;
 
         /// <summary>
-        /// The UART table uses only indices 0 to 50. Its label rows are written with lin_
-        /// constants, which only works because the numbering of the two sets is identical.
+        /// The UART table uses only indices 0 to 50.
         /// </summary>
         private const int uart_config0_b7 = 0;
         private const int uart_config0_b6_9bitRXFrame = 1;
@@ -260,7 +259,7 @@ namespace DorviTec
         /// </summary>
         public static int MaxSPI_Descripters = SPI_USE_HARDWARE_MODULE+1;
         public static int MaxI2C_Descripters = I2C_USE_HARDWARE_MODULE+1;
-        public static int MaxUART_Descripters = lin_numberOfBreakBits;
+        public static int MaxUART_Descripters = uart_haltProgramOnParityError+1;
         public static int MaxLIN_Descripters = lin_CHECKSUM_type+1;
         /// <summary>
         /// The row count must stay above AN_FUSE2 (39), because the analog readings are stored at
@@ -314,9 +313,7 @@ namespace DorviTec
             // empty, and 30 to 39 hold the analog readings.
             TIGER_Power_Down_States  = new string[MaxTIGER_IO_States, MaxTIGER_IO_States_index];
             CurrentTigerIOStates     = new string[MaxTIGER_IO_States, MaxTIGER_IO_States_index];
-            // MaxUART_Descripters borrows lin_numberOfBreakBits (51). That equals
-            // uart_haltProgramOnParityError + 1, so there is exactly one row per UART option.
-            // Adding a UART option means this size must grow too.
+            // There is exactly one row per UART option.
             UART_CommunicationOptions = new string[MaxUART_Descripters, MaxNumberOfSetups];
             LIN_CommunicationOptions = new string[MaxLIN_Descripters, MaxNumberOfSetups];
 
@@ -506,32 +503,32 @@ namespace DorviTec
         /// </summary>
         private static void Initialize__UART_CommunicationOptions()
         {
-            UART_CommunicationOptions[lin_config0_b7, row] = "NOT USED";
-            UART_CommunicationOptions[lin_config0_b6_9bitRXFrame, row] = "8/9 BIT RX FRAME";
-            UART_CommunicationOptions[lin_config0_b5_continuous, row] = "CONTINUOUSE/SINGLE";
-            UART_CommunicationOptions[lin_config0_b4_enableRX, row] = "ENABLE RX";
-            UART_CommunicationOptions[lin_config0_b3_addressDetect, row] = "ADDRESS DETECT";
+            UART_CommunicationOptions[uart_config0_b7, row] = "NOT USED";
+            UART_CommunicationOptions[uart_config0_b6_9bitRXFrame, row] = "8/9 BIT RX FRAME";
+            UART_CommunicationOptions[uart_config0_b5_continuous, row] = "CONTINUOUSE/SINGLE";
+            UART_CommunicationOptions[uart_config0_b4_enableRX, row] = "ENABLE RX";
+            UART_CommunicationOptions[uart_config0_b3_addressDetect, row] = "ADDRESS DETECT";
             UART_CommunicationOptions[uart_config0_b2_, row] = "NOT USED";
             UART_CommunicationOptions[uart_config0_b1_, row] = "NOT USED";
             UART_CommunicationOptions[uart_config0_b0_, row] = "NOT USED";
-            UART_CommunicationOptions[lin_config1_b7_master_slave, row] = "MASTER/SLAVE";
-            UART_CommunicationOptions[lin_config1_b6_9bitTXFrame, row] = "8/9 BIT TX FRAME";
-            UART_CommunicationOptions[lin_config1_b5_enableTX, row] = "ENABLE TX";
-            UART_CommunicationOptions[lin_config1_b4_async_sync, row] = "ASYNC/SYNC";
-            UART_CommunicationOptions[lin_config1_b3_breakOnTXcomplete, row] = "BREAK ON TX COMPLETE OR NEXT TX";
-            UART_CommunicationOptions[lin_config1_b2_baudHigh, row] = "BAUD HIGH/LOW";
+            UART_CommunicationOptions[uart_config1_b7_master_slave, row] = "MASTER/SLAVE";
+            UART_CommunicationOptions[uart_config1_b6_9bitTXFrame, row] = "8/9 BIT TX FRAME";
+            UART_CommunicationOptions[uart_config1_b5_enableTX, row] = "ENABLE TX";
+            UART_CommunicationOptions[uart_config1_b4_async_sync, row] = "ASYNC/SYNC";
+            UART_CommunicationOptions[uart_config1_b3_breakOnTXcomplete, row] = "BREAK ON TX COMPLETE OR NEXT TX";
+            UART_CommunicationOptions[uart_config1_b2_baudHigh, row] = "BAUD HIGH/LOW";
             UART_CommunicationOptions[uart_config1_b1_, row] = "NOT USED";
             UART_CommunicationOptions[uart_config1_b0_, row] = "NOT USED";
             UART_CommunicationOptions[uart_config2_b7_, row] = "NOT USED";
             UART_CommunicationOptions[uart_config2_b6_, row] = "NOT USED";
-            UART_CommunicationOptions[lin_config2_b5_invertRX, row] = "INVERT RX";
-            UART_CommunicationOptions[lin_config2_b4_ClkIdleHigh, row] = "CLK IDLE HIGH";
-            UART_CommunicationOptions[lin_config2_b3_16bitBaudRate, row] = "8BIT/16BIT BAUD RATE GENERATOR";
+            UART_CommunicationOptions[uart_config2_b5_invertRX, row] = "INVERT RX";
+            UART_CommunicationOptions[uart_config2_b4_ClkIdleHigh, row] = "CLK IDLE HIGH";
+            UART_CommunicationOptions[uart_config2_b3_16bitBaudRate, row] = "8BIT/16BIT BAUD RATE GENERATOR";
             UART_CommunicationOptions[uart_config2_b2_, row] = "NOT USED";
-            UART_CommunicationOptions[lin_config2_b1_rxWakeuponFalling, row] = "RX WAKE-UP FALLING/RISING";
-            UART_CommunicationOptions[lin_config2_b0_autoBaud, row] = "AUTO BAUD";
-            UART_CommunicationOptions[lin_config3_b7_interuptOnRX, row] = "INTERUPT ON RX";
-            UART_CommunicationOptions[lin_config3_b6_interuptOnTX, row] = "INTERUPT ON TX";
+            UART_CommunicationOptions[uart_config2_b1_rxWakeuponFalling, row] = "RX WAKE-UP FALLING/RISING";
+            UART_CommunicationOptions[uart_config2_b0_autoBaud, row] = "AUTO BAUD";
+            UART_CommunicationOptions[uart_config3_b7_interuptOnRX, row] = "INTERUPT ON RX";
+            UART_CommunicationOptions[uart_config3_b6_interuptOnTX, row] = "INTERUPT ON TX";
             UART_CommunicationOptions[uart_config3_b5_, row] = "NOT USED";
             UART_CommunicationOptions[uart_config3_b4_, row] = "NOT USED";
             UART_CommunicationOptions[uart_config3_b3_, row] = "NOT USED";
