@@ -149,7 +149,7 @@ namespace DorviTec.Tests
             return App.Run(() => displayPanel.isValueChecked(item));
         }
 
-        // ---------------------------------------------------------------- job 6
+        // ---------------------------------------------------------------- evaluation tabs
 
         [Fact]
         public void LinTxSendsTheDataAndLinRxShowsTheAnswerAndItsDistance()
@@ -325,7 +325,7 @@ namespace DorviTec.Tests
             Assert.Equal("Zero", App.Run(() => Ctl<Button>("button_Unlock_TIEEPROM").Tag));
         }
 
-        // ---------------------------------------------------------------- job 7
+        // ---------------------------------------------------------------- monitor
 
         [Fact]
         public void MonitorStartCapturesTheExternalRamIntoTheChartUntilStopAndClearEmptiesIt()
@@ -363,7 +363,7 @@ namespace DorviTec.Tests
             Assert.True(App.Run(() => chart.Series.All(s => s.Points.Count == 0)));
         }
 
-        // ---------------------------------------------------------------- job 8
+        // ---------------------------------------------------------------- access levels
 
         [Fact]
         public void CheckingAnAccessLevelAsksForThePassCodeAndAWrongCodeOpensNothing()
@@ -379,7 +379,7 @@ namespace DorviTec.Tests
             Assert.False(App.Run(() => tabs.TabPages.Contains(Ctl<TabPage>("tabPage1")) || tabs.TabPages.Contains(Ctl<TabPage>("tabPage2"))));
         }
 
-        // ---------------------------------------------------------------- job 9
+        // ---------------------------------------------------------------- background workers
 
         [Fact]
         public void PowerDownWorkerPowersTheDutDownBelowTheTripLevelAndUpAgain()
@@ -433,7 +433,7 @@ namespace DorviTec.Tests
             }
             WaitFor(() => connect.Text == "DISCONNECT USB HARDWARE" && dutPower.Text != "UNKNOWN", 5000);
         }
-        // ---------------------------------------------------------------- rules the jobs rest on
+        // ---------------------------------------------------------------- rules
 
         [Fact]
         public void LinFramesCarryParityProtectedIdsLengthsAndClassicOrEnhancedChecksums()
