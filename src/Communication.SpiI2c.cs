@@ -1387,7 +1387,7 @@ namespace DorviTec
 
             else
             {
-                double tempd = (((double)ClkSpeed - (double)1245.1836734694)/((double)-4.51836734694));
+                double tempd = (((double)ClkSpeed - 1245.1836734694)/(-4.51836734694));
                 // Convert.ToInt32 rounds to the nearest value, so 700 kHz gives 120.7, rounded to
                 // 121.
                 int tempint32 = Convert.ToInt32(tempd);

@@ -277,11 +277,11 @@ namespace DorviTec
             {
                 response = 0;
             }
-            else if ((byte)command == (byte)0x71)//CMD_READ_A_AND_B_PORT            
+            else if (command == 0x71)//CMD_READ_A_AND_B_PORT            
             {
                 response = 0;
             }
-            else if ((byte)command == (byte)0x72)//CMD_READ_A_AND_B_PORT            
+            else if (command == 0x72)//CMD_READ_A_AND_B_PORT            
             {
                 response = 0;
             }
@@ -715,8 +715,8 @@ namespace DorviTec
                 // Bytes still pending in either direction at this point belong to an earlier
                 // command.
                 buffersize = SerialPort_CDC.BytesToRead; // ask how many bytes are there to read from host input buffer
-                TIgerbuffersize = Convert.ToInt32(buffersize.ToString());
-                buffersize = Convert.ToInt32(SerialPort_CDC.BytesToWrite.ToString()); // ask how many bytes are there to store in the host's output buffer             
+                TIgerbuffersize = buffersize;
+                buffersize = SerialPort_CDC.BytesToWrite; // ask how many bytes are there to store in the host's output buffer             
             }
             catch
             {

@@ -369,24 +369,23 @@ namespace DorviTec
             }
 
             int cellHeight = 0;
-            // The cast is a no-op because fontSize is already an int here.
-            if ((int)fontSize == 6)
+            if (fontSize == 6)
             {
                 cellHeight = 11;
             }
-            else if ((int)fontSize == 7)
+            else if (fontSize == 7)
             {
                 cellHeight = 13;
             }
-            else if ((int)fontSize == 8)
+            else if (fontSize == 8)
             {
                 cellHeight = 13;
             }
-            else if ((int)fontSize == 9)
+            else if (fontSize == 9)
             {
                 cellHeight = 15;
             }
-            else if ((int)fontSize == 10)
+            else if (fontSize == 10)
             {
                 cellHeight = 15;
             }
@@ -406,27 +405,27 @@ namespace DorviTec
 
             int width_bias = 8;
             int width_slope = 4;
-            if ((int)fontSize == 6)
+            if (fontSize == 6)
             {
                 width_bias = 5;
                 width_slope = 7;
             }
-            else if ((int)fontSize == 7)
+            else if (fontSize == 7)
             {
                 width_bias = 7;
                 width_slope = 7;
             }
-            else if ((int)fontSize == 8)
+            else if (fontSize == 8)
             {
                 width_bias = 8;
                 width_slope = 7;
             }
-            else if ((int)fontSize == 9)
+            else if (fontSize == 9)
             {
                 width_bias = 8;
                 width_slope = 7;
             }
-            else if ((int)fontSize == 10)
+            else if (fontSize == 10)
             {
                 width_bias = 10;
                 width_slope = 7;
