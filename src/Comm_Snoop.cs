@@ -190,11 +190,11 @@ namespace DorviTec
 
                 DialogResult result = MessageBox.Show("'MATCH THIS MOSI FRAME' is not valid.  Would you like to use the current MOSI?", "", MessageBoxButtons.YesNo);
 
-                string hup = result.ToString();
+                string answer = result.ToString();
 
                 // DialogResult.Yes renders as "Yes", so this is the Yes branch. The current MOSI
                 // is written back in whichever base the form is showing.
-                if (hup == "Yes")
+                if (answer == "Yes")
                 {
                     if (this.radioButton_Hex.Checked)
                     {
@@ -349,10 +349,10 @@ namespace DorviTec
 
             #region VALIDATE START PARAMETERS
             //VALIDATE START PARAMETERS
-            bool OKP = validateStartParammeters(NumBitsInBase2Frame, newest_MOSI_b2, currectMISO_b2);
+            bool parametersAreValid = validateStartParammeters(NumBitsInBase2Frame, newest_MOSI_b2, currectMISO_b2);
             refreshControls();
 
-            if (OKP == false)
+            if (parametersAreValid == false)
             {
                 return false;
             }

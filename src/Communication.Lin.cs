@@ -494,14 +494,14 @@ namespace DorviTec
             string p45 = StorageData.LIN_CommunicationOptions[lin_ID_2bitParityType, setupNumber];
             string id = "";
             string[] mfsb = new string[6];
-            int foo = 0;
+            int bitIndex = 0;
             int busToWrite2offset = 0;
-            mfsb[foo++] = sixBITpart_b2.Substring(busToWrite2offset++, 1);
-            mfsb[foo++] = sixBITpart_b2.Substring(busToWrite2offset++, 1);
-            mfsb[foo++] = sixBITpart_b2.Substring(busToWrite2offset++, 1);
-            mfsb[foo++] = sixBITpart_b2.Substring(busToWrite2offset++, 1);
-            mfsb[foo++] = sixBITpart_b2.Substring(busToWrite2offset++, 1);
-            mfsb[foo++] = sixBITpart_b2.Substring(busToWrite2offset++, 1);
+            mfsb[bitIndex++] = sixBITpart_b2.Substring(busToWrite2offset++, 1);
+            mfsb[bitIndex++] = sixBITpart_b2.Substring(busToWrite2offset++, 1);
+            mfsb[bitIndex++] = sixBITpart_b2.Substring(busToWrite2offset++, 1);
+            mfsb[bitIndex++] = sixBITpart_b2.Substring(busToWrite2offset++, 1);
+            mfsb[bitIndex++] = sixBITpart_b2.Substring(busToWrite2offset++, 1);
+            mfsb[bitIndex++] = sixBITpart_b2.Substring(busToWrite2offset++, 1);
 
             Int32 mfsb5 = Tools.TestForValidINT32(mfsb[5], 10, ref isValidInput);
             Int32 mfsb4 = Tools.TestForValidINT32(mfsb[4], 10, ref isValidInput);
@@ -568,9 +568,9 @@ namespace DorviTec
             int value = 0;
             int numBytes = MaserDataOut_b16.Length;
 
-            int foo = 40;
+            int firstDataIndex = 40;
             int mfs = 0;
-            for (int clu = foo; clu < foo + numBytes; clu++)
+            for (int clu = firstDataIndex; clu < firstDataIndex + numBytes; clu++)
             {
                 isValidInput = Tools.StringBase16_to_Int32(MaserDataOut_b16[mfs], ref value);
                 if (!isValidInput)
@@ -623,8 +623,8 @@ namespace DorviTec
             int tmp = countOfRecievedElements - 4;
             if (tmp <= 0)
             {
-                string[] foo = new string[0];
-                return foo;
+                string[] noData = new string[0];
+                return noData;
             }
             string[] StringData = new string[tmp];
             const int startByte = 8;
@@ -665,9 +665,9 @@ namespace DorviTec
             bool isChecksumOK = true;
             if (newCheckSum != checkSumReceived)
             {
-                string foo = ("FAIL- LIN CHECKSUM ON Rx DATA." + 
+                string checksumError = ("FAIL- LIN CHECKSUM ON Rx DATA." + 
                     "EXPECTED: " + newCheckSum + "  RECIEVED: " + checkSumReceived + ".");
-                ErrorQueue.ErrorHandler(foo, false);
+                ErrorQueue.ErrorHandler(checksumError, false);
                 isChecksumOK = false;
             }
             else
@@ -1045,24 +1045,24 @@ namespace DorviTec
             bool ret = false;
 
             System.Diagnostics.Process[] procs = System.Diagnostics.Process.GetProcesses();
-            string[] foo = new string[procs.Length];
-            int iiii = 0;
+            string[] processNames = new string[procs.Length];
+            int processCount = 0;
             foreach(System.Diagnostics.Process proc in procs)
             {
-                foo[iiii] = proc.ProcessName.ToString() + proc.Id.ToString();
-                iiii++;
+                processNames[processCount] = proc.ProcessName.ToString() + proc.Id.ToString();
+                processCount++;
             }
 
             int tigerRunningCount = 0;
-            for (int i = 0; i < iiii; i++)
+            for (int i = 0; i < processCount; i++)
             {
-                foo[i]= foo[i].ToUpper();
-                foo[i].ToCharArray();
-                string bar = foo[i];
-                bool baz = false;
+                processNames[i]= processNames[i].ToUpper();
+                processNames[i].ToCharArray();
+                string processName = processNames[i];
+                bool isTiger = false;
 
-                baz = bar.Contains("TIGER");
-                if (baz == true)
+                isTiger = processName.Contains("TIGER");
+                if (isTiger == true)
                 {
                     tigerRunningCount++;
                 }

@@ -412,10 +412,10 @@ namespace DorviTec
         {
             // The setup number must be a base-10 integer from 1 to MaxNumberOfSetups - 1; if it is
             // not, the write returns false.
-            bool Xpass = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid");
+            bool setupIsValid = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid");
 
             int SetupNumber = 0;
-            if (Xpass)
+            if (setupIsValid)
             {
                 SetupNumber = Convert.ToInt32(setupNumber, 10);
             }
@@ -782,10 +782,10 @@ namespace DorviTec
         //overload 1
         public string I2CRead(int NumBytesToRead, string byteToWrite_No2__No60_b2_b16, int Base, string setupNumber)
         {
-            bool Xpass = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid");
+            bool setupIsValid = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid");
 
             int SetupNumber = 0;
-            if (Xpass)
+            if (setupIsValid)
             {
                 SetupNumber = Convert.ToInt32(setupNumber, 10);
             }
@@ -1524,10 +1524,10 @@ namespace DorviTec
         public string I2CFindAllChipAddressesOnBus(string setupNumber)
         {
             string commStream = "";
-            bool Xpass = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid");
+            bool setupIsValid = Tools.TestForValidINT32(setupNumber, 10, 1, StorageData.get__maxNumberOfSetups(), "Setup Number is not valid");
 
             int SetupNumber = 0;
-            if (Xpass)
+            if (setupIsValid)
             {
                 SetupNumber = Convert.ToInt32(setupNumber, 10);
             }

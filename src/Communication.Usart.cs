@@ -1175,15 +1175,15 @@ namespace DorviTec
 		    byte[] I2C_Command_Byte_8;
 		    I2C_Command_Byte_8 = InitializeCommandByteTiger();
 			
-			bool testy; 
+			bool inputIsValid; 
 			// The words expected must be 1..10000 and the timeout 10..10000.
-			testy = Tools.TestForValidINT32(NumOfWordsExpected, 1, 10000, 
+			inputIsValid = Tools.TestForValidINT32(NumOfWordsExpected, 1, 10000, 
 			                                 "Number of Words expected in USART RX is not valid");
-			if(testy == false)
+			if(inputIsValid == false)
 				return Error_string_array; 
-			testy = Tools.TestForValidINT32(TimeOut_in_ms, 10, 10000,
+			inputIsValid = Tools.TestForValidINT32(TimeOut_in_ms, 10, 10000,
 			                                "Timeout (in milliseconds) for USART RX is not valid. (10 < timeout < 10000) ");
-			if(testy == false) 
+			if(inputIsValid == false) 
 				return Error_string_array; 
 		    
 		    // collect the received bytes

@@ -533,8 +533,8 @@ namespace DorviTec
 
             // Setup numbers here are limited to 1–9. The code at 480 uses the parsed value
             // directly as the column of I2C_CommunicationOptions.
-            bool testShit = Tools.TestForValidINT32(str, 10, 1, 9, "The setup number is not valid");//.. by using 1... setupNumber 0 is invalid in combo box since it's being used as the base setup...
-            if (testShit)
+            bool setupIsValid = Tools.TestForValidINT32(str, 10, 1, 9, "The setup number is not valid");//.. by using 1... setupNumber 0 is invalid in combo box since it's being used as the base setup...
+            if (setupIsValid)
             {
                 intSetupNumber = Convert.ToInt32(str);
             }
@@ -557,8 +557,8 @@ namespace DorviTec
             //get the setupnum to use...
             string str = comboBox_I2C_SETTINGS_UseSetupNumber.Text;
             int intSetupNumber = 0;
-            bool testShit = Tools.TestForValidINT32(str, 10, 1, 9, "The setup number is not valid");//.. by using 1... setupNumber 0 is invalid in combo box since it's being used as the base setup...
-            if (testShit)
+            bool setupIsValid = Tools.TestForValidINT32(str, 10, 1, 9, "The setup number is not valid");//.. by using 1... setupNumber 0 is invalid in combo box since it's being used as the base setup...
+            if (setupIsValid)
             {
                 intSetupNumber = Convert.ToInt32(str);
             }
@@ -673,8 +673,8 @@ namespace DorviTec
             //get the setupnum to use...
             string str = comboBox_I2C_SETTINGS_UseSetupNumber.Text;
             int intSetupNumber = 0;
-            bool testShit = Tools.TestForValidINT32(str, 10, 1, 9, "The setup number is not valid");//.. by using 1... setupNumber 0 is invalid in combo box since it's being used as the base setup...
-            if (testShit)
+            bool setupIsValid = Tools.TestForValidINT32(str, 10, 1, 9, "The setup number is not valid");//.. by using 1... setupNumber 0 is invalid in combo box since it's being used as the base setup...
+            if (setupIsValid)
             {
                 intSetupNumber = Convert.ToInt32(str);
             }
