@@ -77,8 +77,7 @@ namespace DorviTec
         // the last command sent, named in read errors
         byte[] LastTigerCommand = new byte[64];
 
-        // both are waited on by other threads in SendCommandsToTiger, so they are read fresh each time
-        volatile bool USB_CommunicationIsInProgress = false;
+        // waited on in SendCommandsToTiger, so it is read fresh each time
         volatile bool sendCommandsToTigerAcutalReadWriteIsInProgress = false;
 
         // true only while connected and validated; sendCommandsToTigerActualReadWrite sends nothing without it

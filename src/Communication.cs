@@ -425,19 +425,16 @@ namespace DorviTec
         }
 
 
-        // USE THIS WRAPPER'S OVERLOADED METHOD CALL WHEN SENDING COMMANDS TO TIGER ( THIS WILL DEAL WITH DIFFERENT LOW LEVEL DRIVERS )
-        //
         private readonly object sendCommandsToTigerLock = new object();
 
+        // USE THIS WRAPPER'S OVERLOADED METHOD CALL WHEN SENDING COMMANDS TO TIGER ( THIS WILL DEAL WITH DIFFERENT LOW LEVEL DRIVERS )
+        //
         public byte[] SendCommandsToTiger(byte[] command, bool dummy, ref bool COM_OK)
         {
             byte[] result;
-            // The lock orders overlapping calls, and the wait blocks the calling thread. The flag
-            // below is still raised while a caller is inside.
+            // The lock orders overlapping calls, and the wait blocks the calling thread.
             lock (sendCommandsToTigerLock)
             {
-                while (USB_CommunicationIsInProgress) { }
-                USB_CommunicationIsInProgress = true;
                 try
                 {
                     // Also waits on the lower-level flag, which each driver path raises for the duration
@@ -448,10 +445,9 @@ namespace DorviTec
                 }
                 finally
                 {
-                    // The flags are cleared on every return path, including an exception in the
-                    // call above, so the next caller does not spin forever.
+                    // The driver flag is cleared on every return path, including an exception in
+                    // the call above, so the next caller does not spin forever.
                     sendCommandsToTigerAcutalReadWriteIsInProgress = false;
-                    USB_CommunicationIsInProgress = false;
                 }
             }
             return result;                                    //returns 0x0D in successfull cases. ==> COMMUNICATION_OK               
