@@ -491,13 +491,10 @@ namespace DorviTec
                 {
                     return;
                 }
-                if (ok)
+                ok = Tools.TestForValidINT32(testVal, 0, 255, "");
+                if (!ok)
                 {
-                    ok = Tools.TestForValidINT32(testVal, 0, 255, "");
-                    if (!ok)
-                    {
-                        return;
-                    }
+                    return;
                 }
 
 
@@ -749,13 +746,10 @@ namespace DorviTec
                 {
                     return;
                 }
-                if (ok)
+                ok = Tools.TestForValidINT32(testVal, 0, 255, "");
+                if (!ok)
                 {
-                    ok = Tools.TestForValidINT32(testVal, 0, 255, "");
-                    if (!ok)
-                    {
-                        return;
-                    }
+                    return;
                 }
 
 
@@ -999,13 +993,10 @@ namespace DorviTec
                 {
                     return;
                 }
-                if (ok)
+                ok = Tools.TestForValidINT32(testVal, 0, 255, "");
+                if (!ok)
                 {
-                    ok = Tools.TestForValidINT32(testVal, 0, 255, "");
-                    if (!ok)
-                    {
-                        return;
-                    }
+                    return;
                 }
 
 

@@ -30,13 +30,10 @@ namespace DorviTec
                 int dat1 = 0;
 
                 ok = Tools.StringBase16_to_Int32(s1, ref dat1);
+                // Text that does not parse, or a parsed value outside 0..255, returns early.
                 if (!ok) return;
-                if (ok)
-                {
-                    // Text that does not parse, or a parsed value outside 0..255, returns early.
-                    ok = Tools.TestForValidINT32(dat1, 0, 255, "");
-                    if (!ok) return;
-                }
+                ok = Tools.TestForValidINT32(dat1, 0, 255, "");
+                if (!ok) return;
 
                 // The binary string comes out most significant bit first, so the first character
                 // is bit 7 (RX interrupt) and the last is bit 0. The checks below therefore go
