@@ -21,13 +21,13 @@ namespace DorviTec
             int NumBytesInStream = NumBitsInStream/8;
             int NumBitsInLastByte = NumBitsInStream - NumBytesInStream*8;
             // Bits per chip-select chunk use integer division, so 24 bits over 3 chip selects
-            // gives 8, while 20 bits over 3 gives 6 and drops 2 bits.
-            int NumBitsInChipSelect = NumBitsInStream/NumOfChipSelects;
+            // gives 8, while 20 bits over 3 gives 6 and drops 2 bits. No chip selects is one chunk.
+            int NumBitsInChipSelect = NumBitsInStream/Math.Max(NumOfChipSelects, 1);
             int NumOfBytesInTransfer;
 
             // With one chip select, a partial last byte costs one extra transfer byte, so 20 bits
             // takes 3 bytes.
-            if (NumOfChipSelects == 1)
+            if (NumOfChipSelects <= 1)
             {
                 if (NumBitsInLastByte > 0)
                 {
@@ -72,7 +72,7 @@ namespace DorviTec
             {
                 // Bit reversal for LSB-first order is applied per chip-select chunk, so bits never
                 // move from one chip select's frame into another's.
-                if (NumOfChipSelects == 1)
+                if (NumOfChipSelects <= 1)
                 {
                     MOSI_B2 = Tools.reverse_bitStream_Base2_string(MOSI_B2);
                 }
@@ -80,12 +80,10 @@ namespace DorviTec
                 {
                     string[] subStrings = Tools.StringBase2_Into_ArrayOf_Base2Strings(MOSI_B2, NumBitsInChipSelect);
 
-                    // The array is sized by NumBitsInChipSelect, and the loop below also runs
-                    // NumBitsInChipSelect times, indexing subStrings by that same count.
-                    string[] subStrings_MOSI_reverse = new string[NumBitsInChipSelect];
+                    string[] subStrings_MOSI_reverse = new string[NumOfChipSelects];
 
                     //iterate through and switch bits
-                    for (int n = 0; n < NumBitsInChipSelect; n++)
+                    for (int n = 0; n < NumOfChipSelects; n++)
                     {
                         subStrings_MOSI_reverse[n] = Tools.reverse_bitStream_Base2_string(subStrings[n]);
                     }
@@ -106,7 +104,7 @@ namespace DorviTec
                 return "";
             }
 
-            if (NumOfChipSelects == 1)
+            if (NumOfChipSelects <= 1)
             {
                 // With one chip select the bit string must match NumBitsInStream exactly;
                 // otherwise the error is reported and nothing is sent.
@@ -135,7 +133,7 @@ namespace DorviTec
                                                                            NumBitsInStream, NumOfChipSelects,
                                                                            use__IO_CS__IO_11__IO_0, UseHardwareModule);
             //the only condition where the sloppy data conversion can be used is when there are no partials and there are an even number of npcs
-            if ((NumBitsInStream%NumOfChipSelects%2 == 0) && NumBitsInStream <= 256)
+            if ((NumBitsInStream%Math.Max(NumOfChipSelects, 1)%2 == 0) && NumBitsInStream <= 256)
             {
                 MOSI_ByteArray = Tools.StringBase2_Into_ArrayOf_Bytes(MOSI_B2);
             }
@@ -185,17 +183,17 @@ namespace DorviTec
             if (MISO_MSB_First == false)
             {
                 //Data to shift out. (this is done seperate for each chunk sent out,,, with a leftover in multiple of 8)
-                if (NumOfChipSelects == 1)
+                if (NumOfChipSelects <= 1)
                 {
                     returnString = Tools.reverse_bitStream_Base2_string(returnString);
                 }
                 else
                 {
                     string[] subStrings = Tools.StringBase2_Into_ArrayOf_Base2Strings(returnString, NumBitsInChipSelect);
-                    string[] subStrings_MISO_reverse = new string[NumBitsInChipSelect];
+                    string[] subStrings_MISO_reverse = new string[NumOfChipSelects];
 
                     //iterate through and switch bits
-                    for (int n = 0; n < NumBitsInChipSelect; n++)
+                    for (int n = 0; n < NumOfChipSelects; n++)
                     {
                         subStrings_MISO_reverse[n] = Tools.reverse_bitStream_Base2_string(subStrings[n]);
                     }
@@ -458,7 +456,7 @@ namespace DorviTec
         public bool I2CWrite(string Command_MemAddress_byte_B16, string DataToWrite_B16, string[,] I2C_CommunicationOptions,
                              int SetupNumber)
         {
-            bool returnBool = true;
+            bool returnBool = false;
 
             bool Write_FirstByteInIsMSB = true;
             bool Write_ReverseBitOrderInEachByte = true;
@@ -492,8 +490,6 @@ namespace DorviTec
                 {
                     string tempErrorStr = "ERROR - I2C 'OTHER' speed is not valid.  Please enter a decimal value 93 to 1200.";
                     ErrorQueue.ErrorHandler(tempErrorStr, false);
-                    // Errors in this overload return true, the initial value of returnBool, not
-                    // false.
                     return returnBool;
                 }
             }
@@ -631,7 +627,7 @@ namespace DorviTec
         public bool I2CWrite(bool UseTigerModule, int NumBytesToWrite, string DataToWriteinBase2, bool Write_FirstByteInIsMSB,
                              bool Write_ReverseBitOrderInEachByte, int NumBitsInAddress, int ClkSpeed, bool SlewRateControl_ON)
         {
-            bool returnBool = true;
+            bool returnBool = false;
 
 
             //read configuration state of SPI array
@@ -1400,14 +1396,14 @@ namespace DorviTec
                 catch
                 {
                     // Out-of-range results are clamped: a negative code, from speeds above about
-                    // 1245 kHz, becomes 0xff, and a code above 255 becomes 0x0a.
+                    // 1245 kHz, becomes the fastest 0x0a, and a code above 255 the slowest 0xff.
                     if (tempint32 < 94)
                     {
-                        i2cFreqByte = 0xff;
+                        i2cFreqByte = 0x0a;
                     }
                     else if (tempint32 > 254)
                     {
-                        i2cFreqByte = 0x0a;
+                        i2cFreqByte = 0xff;
                     }
                 }
             }

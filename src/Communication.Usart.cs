@@ -1004,8 +1004,8 @@ namespace DorviTec
 					{
 				        WTx_int32 = Convert.ToInt32(WordsToTX[i], 2);
 				        // Any word above 0x1FF (more than 9 bits) sets the length to 0 and stops
-				        // the loop, so nothing at all is sent. A parse failure has the same effect
-				        // through the catch.
+				        // the loop, so nothing at all is sent and an error is returned. A parse
+				        // failure has the same effect through the catch.
 				        if(WTx_int32 > 0x1FF)
 					        {
 						        wordsToTX_Length = 0; 
@@ -1026,6 +1026,11 @@ namespace DorviTec
 			catch
 			{
 				wordsToTX_Length = 0; 
+			}
+			if(wordsToTX_Length == 0 && WordsToTX != null && WordsToTX.Length > 0)
+			{
+				RetMsg[0] = "ERROR TX_WORD NOT VALID  ";
+				return RetMsg;
 			}
 			if(Base2_or_16__WordsAreBase2 == false)
 			    // convert to base 2!
@@ -1237,10 +1242,8 @@ namespace DorviTec
 			string Error = "";
 			int TangoRxMessages_int;
 			byte TangoRxMessages_int_byte; 
-			// MemoryTransfer is always allocated with 5000 entries, so the Length == 64 test never
-			// holds and this status block never sets Error. Any future status parsing must not
-			// depend on this check as written.
-			if((MemoryTransfer.Length == 64)  
+			// A status report is one whole 64-byte reply, framed by 90 08 and 80 09.
+			if((i * 2 == 64)  
 			   && (MemoryTransfer[0] == "90")
 				  && (MemoryTransfer[1] == "08")
 			     && (MemoryTransfer[62] == "80")

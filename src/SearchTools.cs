@@ -31,9 +31,9 @@ namespace DorviTec //just a temp Space
         }//Method End = addToArrayBinSearch
 
 		private int setLargestLoopCounterValue(int MaximumNumberOfLoops){
-			// A negative limit is used as its absolute value; zero or any positive limit is
-			// replaced by 20. Example: -7 gives 7, 50 gives 20.
-			if(MaximumNumberOfLoops < 0) MaximumNumberOfLoops *= -1; else MaximumNumberOfLoops =20;
+			// A negative limit is used as its absolute value and zero is replaced by 20. Example:
+			// -7 gives 7, 50 stays 50.
+			if(MaximumNumberOfLoops < 0) MaximumNumberOfLoops *= -1; else if(MaximumNumberOfLoops == 0) MaximumNumberOfLoops =20;
 			return MaximumNumberOfLoops;
 		}//end setLargestLoopCounter
 

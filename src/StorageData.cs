@@ -1174,7 +1174,7 @@ namespace DorviTec
 
                 if (Units_best_kHz_MHz == "best")
                 {
-                    if (givenFreq >= 1000.0)
+                    if (givenFreq < 1000.0)
                     {
 
                         freq = givenFreq * 1.0;
@@ -1183,7 +1183,7 @@ namespace DorviTec
                     }
                     else
                     {
-                        freq = givenFreq * 1000.0;
+                        freq = givenFreq / 1000.0;
                         chipOscValue[0] = freq.ToString("0.000");
                         chipOscValue[1] = "MHz";
                     }
@@ -1196,7 +1196,7 @@ namespace DorviTec
                 }
                 else if (Units_best_kHz_MHz == "MHz")
                 {
-                    freq = givenFreq * 1000.0;
+                    freq = givenFreq / 1000.0;
                     chipOscValue[0] = freq.ToString("0.000");
                     chipOscValue[1] = "MHz";
                 }
